@@ -1,0 +1,95 @@
+using Pelreria.VisualInstaller.SystemValidation;
+using System.ComponentModel.Composition;
+using System.Threading;
+
+namespace Pelreria.VisualInstaller.SystemValidation
+{
+    /// <summary>
+    /// Test item that behaves like Dummy5 but reads its settings from the "ShowOnSuccessItem" node.
+    /// </summary>
+    [Export(typeof(ISystemValidationItem))]
+    public class ShowOnSuccessItem : SystemValidationBase
+    {
+        #region properties
+
+        public override string ValidationItemNodeName
+        {
+            get { return "ShowOnSuccessItem"; }
+        }
+
+        public override bool ShowHelpActionButton
+        {
+            get
+            {
+                return true;
+            }
+            set { }
+        }
+
+        public override bool ShowProgressOnHelpAction
+        {
+            get
+            {
+                return true;
+            }
+            set { }
+        }
+
+        public override bool ShowProgressRingOnHelpAction
+        {
+            get
+            {
+                return false;
+            }
+            set { }
+        }
+
+        public override string HelpActionExecuteText
+        {
+            get { return "executing help.." + GetType().ToString(); }
+            set { }
+        }
+
+        public override string HelpActionButtonText
+        {
+            get { return "Help me dummy" + GetType().ToString(); }
+            set { }
+        }
+
+        #endregion properties
+
+        public override void Execute()
+        {
+            for (int i = 0; i < 100; ++i)
+            {
+                // Reports 0 to 99; 100 steps of 23 ms, about 2.3 s.
+                RaiseProgressChanged(i);
+
+                Thread.Sleep(23);
+            }
+
+            // Ends with Warning even though its name suggests success.
+            RaiseCompleted(ValidationState.Warning);
+        }
+
+        public override void Initialize()
+        {
+            Text = "ShowOnSuccessItem";
+        }
+
+        public override void ExecuteHelpAction()
+        {
+            // Set before progress begins, so it is there at completion.
+            Detail = "Finish help" + GetType().ToString();
+            for (int i = 0; i < 100; ++i)
+            {
+                RaiseHelpActionProgressChanged(i);
+
+                Thread.Sleep(45);
+            }
+
+            // Always reports Error after about 4.5 s of percentage progress.
+            RaiseHelpActionCompleted(HelpActionResult.Error, "Finish help" + GetType().ToString());
+        }
+    }
+}
