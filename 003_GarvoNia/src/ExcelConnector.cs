@@ -136,6 +136,7 @@ namespace GarvoNia
                 // selected.
                 _workbook = null;
                 _worksheet = null;
+                _range = null;
             }
 
             try
@@ -161,7 +162,7 @@ namespace GarvoNia
                 {
                     // Falls back from the directory display name to the login name to a fixed
                     // text, so the author is still set when no domain is reachable.
-                    _workbook.Author = UserPrincipal.Current.DisplayName;
+                    _workbook.Author = GetDirectoryDisplayName();
                 }
                 catch (Exception)
                 {
@@ -181,6 +182,15 @@ namespace GarvoNia
             // Success means only that a workbook exists; a later failure, such as reading the
             // first sheet, is not reflected here.
             return _workbook != null;
+        }
+
+        /// <summary>
+        /// Kept apart so that a runtime without the directory services assembly fails here, inside
+        /// the caller's try, and not when the caller itself is compiled.
+        /// </summary>
+        private static string GetDirectoryDisplayName()
+        {
+            return UserPrincipal.Current.DisplayName;
         }
 
         /// <summary>
