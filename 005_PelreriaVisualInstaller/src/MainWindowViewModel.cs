@@ -1343,7 +1343,7 @@ namespace Pelreria.VisualInstaller
 
             // The elevation flag is kept apart from the package result so the error page can
             // report it even when no package is involved.
-            if (e.ErrorType == ErrorType.Elevation)
+            if (e.ErrorType == ErrorType.Elevate)
             {
                 StatusInfo.ElevationError = true;
             }

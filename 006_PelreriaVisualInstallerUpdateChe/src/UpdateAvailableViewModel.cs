@@ -110,7 +110,7 @@ namespace Pelreria.VisualInstaller.UpdateCheck
                                                 // closes; a failure only shows a message and the
                                                 // result is still Ok.
                                                 InstallNewVersion();
-                                                SetResultAndClose(DialogResult.Ok);
+                                                SetResultAndClose(DialogResult.OK);
                                             });
             }
         }

@@ -94,7 +94,7 @@ namespace Pelreria.VisualInstaller.SystemValidation
                 Thread.Sleep(50);
             }
 
-            RaiseHelpActionCompleted(HelpActionResult.Error, "Finish help" + GetType().ToString());
+            RaiseHelpActionCompleted(HelpActionResult.Failed, "Finish help" + GetType().ToString());
 
             // Thrown after HelpActionCompleted, to test an exception once the result is already
             // delivered.

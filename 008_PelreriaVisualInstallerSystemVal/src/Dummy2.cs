@@ -89,7 +89,7 @@ namespace Pelreria.VisualInstaller.SystemValidation
             }
 
             // Reports Error even though the help action runs to the end.
-            RaiseHelpActionCompleted(HelpActionResult.Error, "Finish help" + GetType().ToString());
+            RaiseHelpActionCompleted(HelpActionResult.Failed, "Finish help" + GetType().ToString());
         }
     }
 }

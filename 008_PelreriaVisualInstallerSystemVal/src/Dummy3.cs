@@ -89,7 +89,7 @@ namespace Pelreria.VisualInstaller.SystemValidation
             }
 
             // Always reports Error, to test a failed help action.
-            RaiseHelpActionCompleted(HelpActionResult.Error, "Finish help" + GetType().ToString());
+            RaiseHelpActionCompleted(HelpActionResult.Failed, "Finish help" + GetType().ToString());
         }
     }
 }

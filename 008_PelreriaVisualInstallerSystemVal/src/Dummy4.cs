@@ -90,7 +90,7 @@ namespace Pelreria.VisualInstaller.SystemValidation
             }
 
             // The only test item that reports an Ok help action.
-            RaiseHelpActionCompleted(HelpActionResult.Ok, "Finish help" + GetType().ToString());
+            RaiseHelpActionCompleted(HelpActionResult.Success, "Finish help" + GetType().ToString());
         }
     }
 }

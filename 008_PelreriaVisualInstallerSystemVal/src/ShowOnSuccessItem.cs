@@ -89,7 +89,7 @@ namespace Pelreria.VisualInstaller.SystemValidation
             }
 
             // Always reports Error after about 4.5 s of percentage progress.
-            RaiseHelpActionCompleted(HelpActionResult.Error, "Finish help" + GetType().ToString());
+            RaiseHelpActionCompleted(HelpActionResult.Failed, "Finish help" + GetType().ToString());
         }
     }
 }

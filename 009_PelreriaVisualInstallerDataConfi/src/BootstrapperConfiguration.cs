@@ -6,7 +6,7 @@ namespace Pelreria.VisualInstaller.Data.Configuration {
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.installer-vendor.example/BootstrapperConfiguration.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.evnonex.com/BootstrapperConfiguration.xsd")]
     public class FolderValidationType : object, System.ComponentModel.INotifyPropertyChanged {
         
         private SingleFolderValidationType installDirField;
@@ -83,7 +83,7 @@ namespace Pelreria.VisualInstaller.Data.Configuration {
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.installer-vendor.example/BootstrapperConfiguration.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.evnonex.com/BootstrapperConfiguration.xsd")]
     public class UiSequence : object, System.ComponentModel.INotifyPropertyChanged {
         
         private object updateAvailableField;
@@ -256,7 +256,7 @@ namespace Pelreria.VisualInstaller.Data.Configuration {
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.installer-vendor.example/BootstrapperConfiguration.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.evnonex.com/BootstrapperConfiguration.xsd")]
     public class PathSelection : object, System.ComponentModel.INotifyPropertyChanged {
         
         private bool showInstallDirSelectionField;
@@ -393,7 +393,7 @@ namespace Pelreria.VisualInstaller.Data.Configuration {
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.installer-vendor.example/BootstrapperConfiguration.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.evnonex.com/BootstrapperConfiguration.xsd")]
     public class LicenseValidation : object, System.ComponentModel.INotifyPropertyChanged {
         
         private string licenseStringVariableField;
@@ -533,7 +533,7 @@ namespace Pelreria.VisualInstaller.Data.Configuration {
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.installer-vendor.example/BootstrapperConfiguration.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.evnonex.com/BootstrapperConfiguration.xsd")]
     public class SqlServerConnection : object, System.ComponentModel.INotifyPropertyChanged {
         
         private bool queryDatabaseField;
@@ -695,7 +695,7 @@ namespace Pelreria.VisualInstaller.Data.Configuration {
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.installer-vendor.example/BootstrapperConfiguration.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.evnonex.com/BootstrapperConfiguration.xsd")]
     public class Finish : object, System.ComponentModel.INotifyPropertyChanged {
         
         private bool showLaunchProductField;
@@ -748,7 +748,7 @@ namespace Pelreria.VisualInstaller.Data.Configuration {
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.installer-vendor.example/BootstrapperConfiguration.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.evnonex.com/BootstrapperConfiguration.xsd")]
     public class LayoutWelcome : object, System.ComponentModel.INotifyPropertyChanged {
         
         private bool showLicenseInfoField;
@@ -777,7 +777,7 @@ namespace Pelreria.VisualInstaller.Data.Configuration {
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.installer-vendor.example/BootstrapperConfiguration.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.evnonex.com/BootstrapperConfiguration.xsd")]
     public class InstallWelcome : object, System.ComponentModel.INotifyPropertyChanged {
         
         private bool showInstallDirSelectionField;

@@ -159,7 +159,7 @@ namespace Pelreria.DummySystemValidation
                 RaiseProgressChanged(i);
                 Thread.Sleep(30);
             }
-            RaiseCompleted(ValidationState.Passed);
+            RaiseCompleted(ValidationState.Ok);
         }
 
         public void ExecuteHelpAction()

@@ -1,5 +1,4 @@
 using Pelreria.Base.MVVM;
-using Pelreria.VisualInstaller.Theme;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;

@@ -57,7 +57,7 @@ namespace Pelreria.VisualInstaller.Status
 
         public bool CommandLineValid { get; set; }
 
-        public Laika42WixBootstrapper VisualInstallerConfiguration { get; set; }
+        public EvnonexWixBootstrapper VisualInstallerConfiguration { get; set; }
 
         public SystemInfo SystemInformation { get; set; }
         public bool AdditionalSystemInformationCollected { get; set; }

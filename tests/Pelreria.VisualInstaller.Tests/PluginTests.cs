@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Xml;
+using System.Xml.Serialization;
+using Microsoft.Tools.WindowsInstallerXml.Bootstrapper;
+using Pelreria.DummySystemValidation;
+using Pelreria.VisualInstaller.Data.Configuration;
+using Pelreria.VisualInstaller.Status;
+using Pelreria.VisualInstaller.SystemValidation;
+using Pelreria.VisualInstaller.Utilities;
+using Xunit;
+
+namespace Pelreria.VisualInstaller.Tests
+{
+	public class LicenseValidatorPluginTests
+	{
+		private const string Configuration =
+			"<Evnonex.Wix.Bootstrapper xmlns='http://www.evnonex.com/BootstrapperConfiguration.xsd'>" +
+			"<UI><Pages><LicenseValidation>" +
+			"<LicenseAssembly>Pelreria.DummyLicenseValidator.dll</LicenseAssembly>" +
+			"<LicenseClassWithNamespace>Pelreria.DummyLicenseValidator.LicenseValidator</LicenseClassWithNamespace>" +
+			"<UpperCase>true</UpperCase>" +
+			"</LicenseValidation></Pages></UI></Evnonex.Wix.Bootstrapper>";
+
+		/// <summary>
+		/// Loads the validator the way the licence page does: the assembly beside the setup UI and
+		/// the class that the configuration names, checked against ILicenseValidator.
+		/// </summary>
+		[Fact]
+		public void TheConfiguredValidatorChecksKeys()
+		{
+			var configuration = (EvnonexWixBootstrapper)new XmlSerializer(typeof(EvnonexWixBootstrapper))
+				.Deserialize(XmlReader.Create(new StringReader(Configuration)));
+			var page = configuration.UI.Pages.LicenseValidation;
+			Assert.True(page.UpperCase);
+
+			var path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, page.LicenseAssembly);
+			var type = Assembly.LoadFrom(path).GetType(page.LicenseClassWithNamespace);
+			Assert.True(typeof(ILicenseValidator).IsAssignableFrom(type));
+			var validator = (ILicenseValidator)Activator.CreateInstance(type);
+
+			Assert.True(validator.IsKeyValid("11111-11111-11111-11111"));
+			Assert.False(validator.IsKeyValid("11111-11111-11111-11112"));
+			Assert.False(validator.IsKeyValid(null));
+			Assert.Equal("12345678901234567890", validator.GetMachineKey());
+		}
+	}
+
+	public class SystemValidationPluginTests
+	{
+		[Fact]
+		public void TheDummyItemRunsToOk()
+		{
+			ISystemValidationItem item = new MyValidation();
+			var progress = new List<int>();
+			var states = new List<ValidationState>();
+			item.ProgressChanged += (s, e) => progress.Add(e.Percent);
+			item.Completed += (s, e) => states.Add(e.Result);
+
+			item.OnLoad();
+			Assert.False(item.Deactivated);
+			Assert.Equal("My name is MyValidation", item.Text);
+			item.Execute();
+
+			Assert.Equal(100, progress.Count);
+			Assert.Equal(ValidationState.Ok, Assert.Single(states));
+		}
+	}
+
+	public class LittleHelpersTests
+	{
+		[Fact]
+		public void OnlyNegativeStatusCodesFail()
+		{
+			Assert.True(LittleHelpers.Succeeded(0));
+			Assert.True(LittleHelpers.Succeeded(3010));
+			Assert.False(LittleHelpers.Succeeded(unchecked((int)0x80070642)));
+		}
+
+		[Theory]
+		[InlineData(LaunchAction.Install, InstallationMode.Install)]
+		[InlineData(LaunchAction.Uninstall, InstallationMode.Uninstall)]
+		[InlineData(LaunchAction.Repair, InstallationMode.Repair)]
+		[InlineData(LaunchAction.Modify, InstallationMode.Modify)]
+		[InlineData(LaunchAction.Layout, InstallationMode.Layout)]
+		[InlineData(LaunchAction.UpdateReplaceEmbedded, InstallationMode.UpdateReplace)]
+		[InlineData(LaunchAction.Help, InstallationMode.Undefined)]
+		public void SilentRunsTakeTheModeOfTheirAction(LaunchAction action, InstallationMode mode)
+		{
+			Assert.Equal(mode, LittleHelpers.GetInstallModeForBurnActionPassiveAndSilentMode(action));
+		}
+	}
+}
