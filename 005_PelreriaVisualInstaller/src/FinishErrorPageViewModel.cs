@@ -103,7 +103,7 @@ namespace Pelreria.VisualInstaller
         /// </summary>
         public override bool OnPassiveMode()
         {
-            return true;
+            return false;
         }
 
         /// <summary>

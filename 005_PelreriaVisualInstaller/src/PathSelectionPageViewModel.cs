@@ -35,6 +35,7 @@ namespace Pelreria.VisualInstaller
       // Validation runs in the constructor so path errors show up before the license window.
       if (!Model.IsInDesignMode)
         ValidatePaths();//Initialize all pathes here to get errors before lic win is showing
+      CheckInstallButtonEnabled();
     }
 
     public PathSelectionPageViewModel()
@@ -501,8 +502,7 @@ namespace Pelreria.VisualInstaller
     }
 
     /// <summary>
-    /// Copies the last validation result into InstallEnabled; before any setter runs it is not
-    /// called, so the constructor's validation alone does not enable the button.
+    /// Copies the last validation result into InstallEnabled.
     /// </summary>
     private void CheckInstallButtonEnabled()
     {

@@ -332,9 +332,8 @@ namespace Pelreria.VisualInstaller
 		{
 			lock (this)
 			{
-				// The overall percentage is divided by the package count with integer division: 90
-				// across 4 packages gives 22. A count of zero throws.
-				this._cacheProgress = (e.OverallPercentage/this.Model.Bootstrapper.Engine.PackageCount);
+				// The overall percentage already covers every package.
+				this._cacheProgress = e.OverallPercentage;
 				// Caching and execution each weigh half: cache 100 and execute 40 give 70.
 				this.Progress = ((this._cacheProgress + this._executeProgress)/2);
 				// Multiplying by 100L before dividing keeps precision: 5 of 20 bytes gives 25. A

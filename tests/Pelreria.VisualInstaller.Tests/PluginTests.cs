@@ -16,14 +16,6 @@ namespace Pelreria.VisualInstaller.Tests
 {
 	public class LicenseValidatorPluginTests
 	{
-		private const string Configuration =
-			"<Evnonex.Wix.Bootstrapper xmlns='http://www.evnonex.com/BootstrapperConfiguration.xsd'>" +
-			"<UI><Pages><LicenseValidation>" +
-			"<LicenseAssembly>Pelreria.DummyLicenseValidator.dll</LicenseAssembly>" +
-			"<LicenseClassWithNamespace>Pelreria.DummyLicenseValidator.LicenseValidator</LicenseClassWithNamespace>" +
-			"<UpperCase>true</UpperCase>" +
-			"</LicenseValidation></Pages></UI></Evnonex.Wix.Bootstrapper>";
-
 		/// <summary>
 		/// Loads the validator the way the licence page does: the assembly beside the setup UI and
 		/// the class that the configuration names, checked against ILicenseValidator.
@@ -31,8 +23,7 @@ namespace Pelreria.VisualInstaller.Tests
 		[Fact]
 		public void TheConfiguredValidatorChecksKeys()
 		{
-			var configuration = (EvnonexWixBootstrapper)new XmlSerializer(typeof(EvnonexWixBootstrapper))
-				.Deserialize(XmlReader.Create(new StringReader(Configuration)));
+			var configuration = ShippedFiles.Configuration();
 			var page = configuration.UI.Pages.LicenseValidation;
 			Assert.True(page.UpperCase);
 

@@ -72,7 +72,7 @@ namespace Pelreria.VisualInstaller.Localization
                     XmlNode n = _localizationXml.SelectSingleNode("/ns:WixLocalization/ns:String[@Id='" + id + "'][1]", _localizationXmlNs);
                     if (n == null && _localizationFallbackXml != null)
                     {
-                        _logger.Log("String with " + "Id=" + id + " was not found in the " + _localizationXml);
+                        _logger.Log("String with " + "Id=" + id + " was not found in the " + CultureFile);
                         _logger.Log("Search String with Id=" + id + " in the fallback xml (en-US)");
                         n = _localizationFallbackXml.SelectSingleNode("/ns:WixLocalization/ns:String[@Id='" + id + "'][1]", _localizationFallbackNs);
                     }
@@ -100,7 +100,7 @@ namespace Pelreria.VisualInstaller.Localization
                     XmlNode n = _localizationXml.SelectSingleNode("/ns:WixLocalization/ns:String[@Id='" + id + "'][1]", _localizationXmlNs);
                     if (n == null && _localizationFallbackXml != null)
                     {
-                        _logger.Log("String with " + "Id=" + id + " was not found in the " + _localizationXml);
+                        _logger.Log("String with " + "Id=" + id + " was not found in the " + CultureFile);
                         _logger.Log("Search String with Id=" + id + " in the fallback xml (en-US)");
                         n = _localizationFallbackXml.SelectSingleNode("/ns:WixLocalization/ns:String[@Id='" + id + "'][1]", _localizationFallbackNs);
                     }

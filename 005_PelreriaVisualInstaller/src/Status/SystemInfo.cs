@@ -79,6 +79,7 @@ namespace Pelreria.VisualInstaller.Status
         {
             log.Log("Collecting Additional System Information");
             this.CollectOsInfo(log);
+            this.OsFriendlyName = this.GetOsFriendlyName(log);
             this.CollectProzessorInfo(log);
             this.CollectCulture(log);
             this.CollectMonitorInfo(log);
