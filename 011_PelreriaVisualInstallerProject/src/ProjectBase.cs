@@ -105,7 +105,7 @@ namespace Pelreria.VisualInstaller.Project
         /// </summary>
         protected void UpdateLocalizationFiles(XmlDocument docToProject, XmlNamespaceManager nsmgrToProject)
         {
-            Logger.Logger.WriteInfo("Copy localization files from {0} to {1}.", GetInstallDir("Localization"), FullName);
+            Logger.Logger.WriteInfo("Copy localization files from {0} to {1}.", GetInstallDir("Localization"), LocalizationFullDir);
 
             try
             {

@@ -116,7 +116,7 @@ namespace Pelreria.VisualInstaller.Project
 			// In this case there is no update necessary.
 			if (!isProjectWithUiCustom)
 			{
-				Logger.Logger.WriteInfo("The project is VisualInstaller Bundle with UI.");
+				Logger.Logger.WriteInfo("The project is VisualInstaller Bundle without custom UI.");
 				// Runs only for bundles whose HasCustomUI is not true. The version update below
 				// runs in both cases.
 				UpdateLocalizationFiles(doc, nsmgr);

@@ -63,7 +63,7 @@ namespace Pelreria.VisualInstaller.Project
         public static List<ProjectBase> GetProjectsToUpdate(List<ProjectBase> list, Version target)
         {
             var resultList = new List<ProjectBase>();
-            foreach (var project in list.Where(project => project.Version.Major < target.Major || project.Version.Minor < target.Minor))
+            foreach (var project in list.Where(project => project.Version.Major < target.Major || (project.Version.Major == target.Major && project.Version.Minor < target.Minor)))
             {
                 resultList.Add(project);
             }
