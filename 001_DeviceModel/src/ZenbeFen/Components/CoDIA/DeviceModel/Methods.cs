@@ -11,6 +11,7 @@ using CoDIA.BasicDataTypes;
 using CoDIA.Services.PresentationControl;
 using CoDIA.Extension.Frameworks.DataObjects;
 using CachedDataAccessService = CoDIA.Extension.Services.Application.DataAccess.DataAccessService;
+using ZenbeFen.Components.CoDIA.DeviceModel.CDI_11_25_0101_CLD18;
 
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel

@@ -4,6 +4,7 @@ using CoDIA.Extension.EDDDataTypes.EDDDataTypes;
 using CoDIA.Infrastructure;
 using CoDIA.Infrastructure.Localization;
 using System.Drawing;
+using Font = CoDIA.Extension.EDDDataTypes.EDDDataTypes.Font;
 
 namespace ZenbeFen.Components.CoDIA.DeviceModel
 {

@@ -1,0 +1,396 @@
+// Stand-in for the CoDIA device-integration host framework (CoDIA.Extension.Frameworks.*): the data
+// objects a device model declares, the tree they live in, and the bases of their dependencies.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using CoDIA.Extension.EDDDataTypes.List;
+using CoDIA.Extension.EDDDataTypes.ListItem;
+using CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
+using CoDIA.Extension.Interfaces.Frameworks.DataObjects.Framework;
+
+namespace CoDIA.Extension.Interfaces.Frameworks.DataObjects.Framework
+{
+    /// <summary>Why a data object tells its subscribers about a change.</summary>
+    public interface IPublishingReasons
+    {
+        bool ValueChanged { get; }
+        bool AttributeChanged { get; }
+        bool ToBeReadChanged { get; }
+    }
+
+    public interface IDataObjectBase
+    {
+        string Tag { get; }
+        bool Decorating { get; }
+        int NumberOfUsingSubscribers { get; }
+        bool ToBeRead { get; set; }
+
+        void ChangeNotification(IDataObjectBase dataObject, IPublishingReasons reason, object argument);
+    }
+
+    public interface IDataObjectParent
+    {
+        void ChangeNotification(IDataObjectBase dataObject, IPublishingReasons reason);
+    }
+}
+
+namespace CoDIA.Extension.Frameworks.DataObjects.Framework
+{
+    public class PublishingReasons : IPublishingReasons
+    {
+        public static readonly PublishingReasons ValueChange = new PublishingReasons { ValueChanged = true };
+        public static readonly PublishingReasons AttributeChange = new PublishingReasons { AttributeChanged = true };
+        public static readonly PublishingReasons CreateToBeRead = new PublishingReasons { ToBeReadChanged = true };
+
+        public bool ValueChanged { get; private set; }
+        public bool AttributeChanged { get; private set; }
+        public bool ToBeReadChanged { get; private set; }
+    }
+
+    /// <summary>The decorator attributes that describe a data object; the data object reads them when it is built.</summary>
+    public abstract class DataObjectDecoratorAttributeBase : Attribute
+    {
+    }
+
+    /// <summary>
+    /// A node of the data object tree: a container whose public data object fields are its
+    /// children, named by the field names.
+    /// </summary>
+    public abstract class DataObjectTreeNode : DataObjectBase
+    {
+        protected DataObjectTreeNode(AttributesProvider attributesProvider)
+            : base(attributesProvider)
+        {
+        }
+
+        public IEnumerable<KeyValuePair<string, DataObjectBase>> Children
+        {
+            get
+            {
+                foreach (var member in GetType().GetFields())
+                {
+                    var dataObject = member.GetValue(this) as DataObjectBase;
+                    if (dataObject != null)
+                    {
+                        yield return new KeyValuePair<string, DataObjectBase>(member.Name, dataObject);
+                    }
+                }
+            }
+        }
+
+        /// <summary>The child data object with that name, or null.</summary>
+        public DataObjectBase FindDataObject(string name)
+        {
+            var member = GetType().GetField(name);
+            return member == null ? null : member.GetValue(this) as DataObjectBase;
+        }
+    }
+
+    public abstract class DataObjectContainerBase : DataObjectTreeNode
+    {
+        protected DataObjectContainerBase()
+            : this(null)
+        {
+        }
+
+        protected DataObjectContainerBase(AttributesProvider attributesProvider)
+            : base(attributesProvider)
+        {
+        }
+    }
+
+    /// <summary>The dataset a host creates: it starts from the offline device model it is given.</summary>
+    public abstract class DataObjectContainerDatasetBase : DataObjectContainerBase
+    {
+        protected DataObjectContainerDatasetBase(DataObjectContainerBase offlineModel)
+        {
+            OfflineModel = offlineModel;
+        }
+
+        public DataObjectContainerBase OfflineModel { get; }
+    }
+
+    /// <summary>
+    /// The base of every data object: its decorator attributes, its place in the tree, its
+    /// subscribers and the flags a host shows.
+    /// </summary>
+    public abstract class DataObjectBase : IDataObjectBase, IDataObjectParent
+    {
+        /// <summary>Hands a data object its decorator attributes.</summary>
+        public class AttributesProvider
+        {
+            private readonly Func<DataObjectDecoratorAttributeBase[]> _provider;
+
+            public AttributesProvider(Func<DataObjectDecoratorAttributeBase[]> provider)
+            {
+                _provider = provider;
+            }
+
+            public DataObjectDecoratorAttributeBase[] GetAttributes()
+            {
+                return _provider == null ? new DataObjectDecoratorAttributeBase[0] : _provider();
+            }
+        }
+
+        private readonly List<object> _usingSubscribers = new List<object>();
+        private readonly List<object> _listeningSubscribers = new List<object>();
+
+        protected DataObjectBase(AttributesProvider attributesProvider)
+        {
+            Attributes = attributesProvider == null ? new DataObjectDecoratorAttributeBase[0] : attributesProvider.GetAttributes();
+            IsDeviceReadable = true;
+            IsDeviceWritable = true;
+            IsVisible = true;
+            IsValid = true;
+        }
+
+        public DataObjectDecoratorAttributeBase[] Attributes { get; }
+
+        public string Tag { get; set; }
+
+        public object Parent { get; set; }
+
+        public bool Decorating { get; set; }
+
+        public bool ToBeRead { get; set; }
+
+        public bool IsDeviceReadable { get; set; }
+
+        public bool IsDeviceWritable { get; set; }
+
+        public bool IsVisible { get; set; }
+
+        public bool IsValid { get; set; }
+
+        public bool IsNotApplicable { get; set; }
+
+        public bool IsPrintable { get; set; } = true;
+
+        public int NumberOfUsingSubscribers => _usingSubscribers.Count;
+
+        public void AddUsingSubscriber(object subscriber) { _usingSubscribers.Add(subscriber); }
+
+        public void RemoveUsingSubscriber(object subscriber) { _usingSubscribers.Remove(subscriber); }
+
+        public void AddListeningSubscriber(object subscriber) { _listeningSubscribers.Add(subscriber); }
+
+        public void RemoveListeningSubscriber(object subscriber) { _listeningSubscribers.Remove(subscriber); }
+
+        public IEnumerable<object> Subscribers => _usingSubscribers.Concat(_listeningSubscribers).Distinct();
+
+        public T GetAttribute<T>() where T : DataObjectDecoratorAttributeBase
+        {
+            return Attributes.OfType<T>().FirstOrDefault();
+        }
+
+        public void ChangeNotification(IDataObjectBase dataObject, IPublishingReasons reason, object argument)
+        {
+            ChangeNotification(dataObject, reason);
+        }
+
+        /// <summary>Tells the subscribers and the parent that something of this object changed.</summary>
+        public virtual void ChangeNotification(IDataObjectBase dataObject, IPublishingReasons reason)
+        {
+            foreach (var subscriber in Subscribers.ToList())
+            {
+                (subscriber as DependencyBase)?.ChangedIndication(dataObject, reason, null);
+            }
+            (Parent as IDataObjectParent)?.ChangeNotification(dataObject, reason);
+        }
+
+        public override string ToString()
+        {
+            return Tag;
+        }
+    }
+}
+
+namespace CoDIA.Extension.Frameworks.DataObjects.DataObjects
+{
+    using CoDIA.Extension.Frameworks.DataObjects.Framework;
+
+    /// <summary>A data object holding one value of type T, with its default.</summary>
+    public abstract class ValueDataObject<T> : DataObjectBase
+    {
+        private T _value;
+
+        protected ValueDataObject(AttributesProvider attributesProvider)
+            : base(attributesProvider)
+        {
+        }
+
+        public T Default { get; set; }
+
+        public CoDIA.Infrastructure.Localization.LocalizedString Unit { get; set; }
+
+        public virtual T Value
+        {
+            get { return _value; }
+            set
+            {
+                if (Equals(_value, value))
+                {
+                    return;
+                }
+                _value = value;
+                ChangeNotification(this, PublishingReasons.ValueChange);
+            }
+        }
+    }
+}
+
+namespace CoDIA.Extension.Frameworks.DataObjects
+{
+    using CoDIA.Extension.Frameworks.DataObjects.DataObjects;
+    using CoDIA.Extension.Frameworks.DataObjects.Framework;
+
+    public class U8DataObject : ValueDataObject<byte>
+    {
+        public U8DataObject(AttributesProvider attributesProvider) : base(attributesProvider) { }
+        public byte Min { get; set; }
+        public byte Max { get; set; } = byte.MaxValue;
+    }
+
+    public class U16DataObject : ValueDataObject<ushort>
+    {
+        public U16DataObject(AttributesProvider attributesProvider) : base(attributesProvider) { }
+        public ushort Min { get; set; }
+        public ushort Max { get; set; } = ushort.MaxValue;
+    }
+
+    public class I32DataObject : ValueDataObject<int>
+    {
+        public I32DataObject(AttributesProvider attributesProvider) : base(attributesProvider) { }
+        public int Min { get; set; } = int.MinValue;
+        public int Max { get; set; } = int.MaxValue;
+    }
+
+    public class FloatDataObject : ValueDataObject<float>
+    {
+        public FloatDataObject(AttributesProvider attributesProvider) : base(attributesProvider) { }
+        public float Min { get; set; } = float.MinValue;
+        public float Max { get; set; } = float.MaxValue;
+    }
+
+    public class StringDataObject : ValueDataObject<string>
+    {
+        public StringDataObject(AttributesProvider attributesProvider) : base(attributesProvider) { }
+    }
+
+    public class BooleanDataObject : ValueDataObject<bool>
+    {
+        public BooleanDataObject(AttributesProvider attributesProvider) : base(attributesProvider) { }
+    }
+}
+
+namespace CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects
+{
+    using CoDIA.Extension.Frameworks.DataObjects;
+    using CoDIA.Extension.Frameworks.DataObjects.Framework;
+
+    public class EDDU8DataObject : U8DataObject
+    {
+        public EDDU8DataObject(AttributesProvider attributesProvider) : base(attributesProvider) { }
+        public EDDU8DataObject(Func<DataObjectDecoratorAttributeBase[]> attributes) : this(new AttributesProvider(attributes)) { }
+    }
+
+    public class EDDU16DataObject : U16DataObject
+    {
+        public EDDU16DataObject(AttributesProvider attributesProvider) : base(attributesProvider) { }
+        public EDDU16DataObject(Func<DataObjectDecoratorAttributeBase[]> attributes) : this(new AttributesProvider(attributes)) { }
+    }
+
+    public class EDDI32DataObject : I32DataObject
+    {
+        public EDDI32DataObject(AttributesProvider attributesProvider) : base(attributesProvider) { }
+        public EDDI32DataObject(Func<DataObjectDecoratorAttributeBase[]> attributes) : this(new AttributesProvider(attributes)) { }
+    }
+
+    public class EDDFloatDataObject : FloatDataObject
+    {
+        public EDDFloatDataObject(AttributesProvider attributesProvider) : base(attributesProvider) { }
+        public EDDFloatDataObject(Func<DataObjectDecoratorAttributeBase[]> attributes) : this(new AttributesProvider(attributes)) { }
+    }
+
+    public class EDDStringASCIIDataObject : StringDataObject
+    {
+        public EDDStringASCIIDataObject(AttributesProvider attributesProvider) : base(attributesProvider) { }
+        public EDDStringASCIIDataObject(Func<DataObjectDecoratorAttributeBase[]> attributes) : this(new AttributesProvider(attributes)) { }
+    }
+
+    /// <summary>An enumeration of one byte: its value is the code of the current list item.</summary>
+    public class EDDEnumerated8DataObject : EDDU8DataObject, CoDIA.Extension.Frameworks.DataObjects.Constraints.IEnumeratedDataObject
+    {
+        public EDDEnumerated8DataObject(AttributesProvider attributesProvider) : base(attributesProvider) { }
+        public EDDEnumerated8DataObject(Func<DataObjectDecoratorAttributeBase[]> attributes) : this(new AttributesProvider(attributes)) { }
+
+        public EnumItemsList List { get; set; }
+
+        public EnumListItem GetCurrentItem()
+        {
+            return List?.FindByValue(Value) as EnumListItem;
+        }
+    }
+
+    /// <summary>An enumeration of two bytes: its value is the code of the current list item.</summary>
+    public class EDDEnumerated16DataObject : EDDU16DataObject, CoDIA.Extension.Frameworks.DataObjects.Constraints.IEnumeratedDataObject
+    {
+        public EDDEnumerated16DataObject(AttributesProvider attributesProvider) : base(attributesProvider) { }
+        public EDDEnumerated16DataObject(Func<DataObjectDecoratorAttributeBase[]> attributes) : this(new AttributesProvider(attributes)) { }
+
+        public EnumItemsList List { get; set; }
+
+        public EnumListItem GetCurrentItem()
+        {
+            return List?.FindByValue(Value) as EnumListItem;
+        }
+    }
+
+    /// <summary>A set of bits of two bytes, each named by a list item.</summary>
+    public class EDDBitEnumerated16DataObject : EDDU16DataObject, CoDIA.Extension.Frameworks.DataObjects.Constraints.IEnumeratedDataObject
+    {
+        public EDDBitEnumerated16DataObject(AttributesProvider attributesProvider) : base(attributesProvider) { }
+        public EDDBitEnumerated16DataObject(Func<DataObjectDecoratorAttributeBase[]> attributes) : this(new AttributesProvider(attributes)) { }
+
+        public BitEnumItemsList List { get; set; }
+
+        EnumItemsList CoDIA.Extension.Frameworks.DataObjects.Constraints.IEnumeratedDataObject.List => List;
+    }
+
+    /// <summary>A button: executing it runs its method dependencies.</summary>
+    public class EDDMethodDataObject : DataObjectBase
+    {
+        public EDDMethodDataObject(AttributesProvider attributesProvider) : base(attributesProvider) { }
+        public EDDMethodDataObject(Func<DataObjectDecoratorAttributeBase[]> attributes) : this(new AttributesProvider(attributes)) { }
+    }
+
+    public class EDDImageDataObject : DataObjectBase
+    {
+        public EDDImageDataObject(AttributesProvider attributesProvider) : base(attributesProvider) { }
+        public EDDImageDataObject(Func<DataObjectDecoratorAttributeBase[]> attributes) : this(new AttributesProvider(attributes)) { }
+    }
+
+    public interface IEDDMenuItemsListProvider
+    {
+        MenuListItem[] GetList();
+    }
+
+    /// <summary>A menu: its items, each with a validity and a printability flag.</summary>
+    public class EDDMenuDataObject : DataObjectBase
+    {
+        public EDDMenuDataObject(AttributesProvider attributesProvider) : base(attributesProvider) { }
+        public EDDMenuDataObject(Func<DataObjectDecoratorAttributeBase[]> attributes) : this(new AttributesProvider(attributes)) { }
+
+        public MenuListItem[] Items { get; set; } = new MenuListItem[0];
+
+        public void SetItemValidity(int index, bool isValid)
+        {
+            Items[index].IsValid = isValid;
+        }
+
+        public void SetItemPrintability(int index, bool isPrintable)
+        {
+            Items[index].IsPrintable = isPrintable;
+        }
+    }
+}
