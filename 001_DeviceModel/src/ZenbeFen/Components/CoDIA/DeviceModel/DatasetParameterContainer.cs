@@ -74,8 +74,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel {
             };
         }
         /// <summary>
-        /// Its dependency class is fed the write-protection code and the user level. Those two
-        /// names must stay valid field names of this container.
+        /// Its dependency class is fed the user level and the write-protection code, in that order.
+        /// Those two names must stay valid field names of this container.
         /// </summary>
         public EDDMethodDataObject  Button_DeletePassword = new EDDMethodDataObject(new AttributesProvider(Button_DeletePassword_Attrs));
 
@@ -84,8 +84,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel {
                 new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute("DeviceModelResources","T_Text_DeletePassword","","Delete password", "no description available"),
                 new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantHelpAttribute("DeviceModelResources","T_Text_DeletePassword_OH","","Deletes the \"Maintenance\" password. After deleting, the \"Operator\" role will be no more available. All users have read/write access rights.", "no description available"),
                 new DependencyAttribute(typeof(Button_DeletePassword_GlobalDep),new string[]{
-                        "STD_DeviceWriteProtectionCode_1",
-                        "STD_UserLevel_1"}),
+                        "STD_UserLevel_1",
+                        "STD_DeviceWriteProtectionCode_1"}),
                 new NoConstraintsAttribute(),
             };
         }
@@ -100,14 +100,14 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel {
                 new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute("DeviceModelResources","T_Text_Logout","","Logout", "no description available"),
                 new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantHelpAttribute("DeviceModelResources","T_Text_Logout_OH","","\"Logout\" will change to a lower user role.", "no description available"),
                 new DependencyAttribute(typeof(Button_LogoutMaintenance_GlobalDep),new string[]{
-                        "STD_DeviceWriteProtectionCode_1",
-                        "STD_UserLevel_1"}),
+                        "STD_UserLevel_1",
+                        "STD_DeviceWriteProtectionCode_1"}),
                 new NoConstraintsAttribute(),
             };
         }
         /// <summary>
-        /// This depends only on the write-protection code, not on the user level, unlike the other
-        /// two password buttons.
+        /// Its dependency class is fed the same two values as the other two password buttons; only
+        /// the write-protection code decides.
         /// </summary>
         public EDDMethodDataObject  Button_ResetPassword = new EDDMethodDataObject(new AttributesProvider(Button_ResetPassword_Attrs));
 
@@ -115,6 +115,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel {
             return new DataObjectDecoratorAttributeBase[]  {
                 new CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute("DeviceModelResources","T_Text_ResetPassword","","Reset password", "no description available"),
                 new DependencyAttribute(typeof(Button_ResetPassword_GlobalDep),new string[]{
+                        "STD_UserLevel_1",
                         "STD_DeviceWriteProtectionCode_1"}),
                 new NoConstraintsAttribute(),
             };
