@@ -142,6 +142,96 @@ namespace CoDIA.Extension.Frameworks.DataObjects.Framework
             IsDeviceWritable = true;
             IsVisible = true;
             IsValid = true;
+            Decorating = true;
+            foreach (var attribute in Attributes)
+            {
+                ApplyAttribute(attribute);
+            }
+            Decorating = false;
+        }
+
+        /// <summary>Takes over what a decorator attribute says, when the object is built.</summary>
+        protected virtual void ApplyAttribute(DataObjectDecoratorAttributeBase attribute)
+        {
+            var readWrite = attribute as CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.DeviceReadableWritableAttribute;
+            if (readWrite != null)
+            {
+                IsDeviceReadable = readWrite.Readable;
+                IsDeviceWritable = readWrite.Writable;
+            }
+            var label = attribute as CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute;
+            if (label != null)
+            {
+                Label = label.Text;
+            }
+            var help = attribute as CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantHelpAttribute;
+            if (help != null)
+            {
+                Help = help.Text;
+            }
+            var validity = attribute as CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelValidityAttribute;
+            if (validity != null)
+            {
+                ValidityUserLevel = validity.Level;
+            }
+            var handling = attribute as CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelHandlingAttribute;
+            if (handling != null)
+            {
+                HandlingUserLevel = handling.Level;
+            }
+            var constraint = attribute as CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstraintAttribute;
+            if (constraint != null)
+            {
+                var rule = (CoDIA.Extension.Frameworks.DataObjects.Constraints.ConstraintRule)Activator.CreateInstance(constraint.Rule);
+                rule.Arguments = constraint.Arguments;
+                _constraints.Add(rule);
+            }
+            var read = attribute as CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.CDI.Attributes.CommunicationConfigCDIReadAttribute;
+            if (read != null)
+            {
+                ReadAddress = read;
+            }
+            var write = attribute as CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.CDI.Attributes.CommunicationConfigCDIWriteAttribute;
+            if (write != null)
+            {
+                WriteAddress = write;
+            }
+        }
+
+        private readonly List<CoDIA.Extension.Frameworks.DataObjects.Constraints.ConstraintRule> _constraints = new List<CoDIA.Extension.Frameworks.DataObjects.Constraints.ConstraintRule>();
+
+        /// <summary>Asks the constraint rules about a new value; throws when one refuses it.</summary>
+        protected void CheckConstraints(object value)
+        {
+            foreach (var rule in _constraints)
+            {
+                var reason = rule.Check(this, value);
+                if (reason != null)
+                {
+                    throw new CoDIA.Extension.Frameworks.DataObjects.Constraints.ConstraintViolationException(reason);
+                }
+            }
+        }
+
+        public CoDIA.Infrastructure.Localization.LocalizedString Label { get; set; }
+
+        public CoDIA.Infrastructure.Localization.LocalizedString Help { get; set; }
+
+        /// <summary>The user level from which the object is shown.</summary>
+        public int ValidityUserLevel { get; set; }
+
+        /// <summary>The user level from which the object may be changed.</summary>
+        public int HandlingUserLevel { get; set; }
+
+        public CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.CDI.Attributes.CommunicationConfigCDIAttributeBase ReadAddress { get; set; }
+
+        public CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.CDI.Attributes.CommunicationConfigCDIAttributeBase WriteAddress { get; set; }
+
+        /// <summary>The value as an object, for a host that reads and writes any data object.</summary>
+        public virtual object RawValue
+        {
+            get { return null; }
+            set { }
         }
 
         public DataObjectDecoratorAttributeBase[] Attributes { get; }
@@ -223,6 +313,7 @@ namespace CoDIA.Extension.Frameworks.DataObjects.DataObjects
 
         public CoDIA.Infrastructure.Localization.LocalizedString Unit { get; set; }
 
+        /// <summary>A new value is asked of the constraint rules first, then the subscribers and the parent are told.</summary>
         public virtual T Value
         {
             get { return _value; }
@@ -232,9 +323,47 @@ namespace CoDIA.Extension.Frameworks.DataObjects.DataObjects
                 {
                     return;
                 }
+                CheckConstraints(value);
                 _value = value;
                 ChangeNotification(this, PublishingReasons.ValueChange);
             }
+        }
+
+        public override object RawValue
+        {
+            get { return _value; }
+            set { Value = ConvertValue(value); }
+        }
+
+        protected static T ConvertValue(object value)
+        {
+            return value is T ? (T)value : (T)Convert.ChangeType(value, typeof(T), System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        protected override void ApplyAttribute(DataObjectDecoratorAttributeBase attribute)
+        {
+            base.ApplyAttribute(attribute);
+            var defaultValue = attribute as CoDIA.Extension.Frameworks.DataObjects.Attributes.DefaultAttributeBase;
+            if (defaultValue != null)
+            {
+                Default = ConvertValue(defaultValue.Value);
+                _value = Default;
+            }
+            var unit = attribute as CoDIA.Extension.Frameworks.DataObjects.Attributes.TextAttributeBase;
+            if (unit is CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantUnitAttribute || unit is CoDIA.Extension.Frameworks.DataObjects.Attributes.DynamicUnitAttribute)
+            {
+                Unit = unit.Text;
+            }
+            var range = attribute as CoDIA.Extension.Frameworks.DataObjects.DataObjects.Attributes.ConstantRangeAttribute;
+            if (range != null)
+            {
+                SetRange(range.Min, range.Max);
+            }
+        }
+
+        /// <summary>Takes a range for the types that have one.</summary>
+        protected virtual void SetRange(object min, object max)
+        {
         }
     }
 }
@@ -247,6 +376,7 @@ namespace CoDIA.Extension.Frameworks.DataObjects
     public class U8DataObject : ValueDataObject<byte>
     {
         public U8DataObject(AttributesProvider attributesProvider) : base(attributesProvider) { }
+        protected override void SetRange(object min, object max) { Min = ConvertValue(min); Max = ConvertValue(max); }
         public byte Min { get; set; }
         public byte Max { get; set; } = byte.MaxValue;
     }
@@ -254,6 +384,7 @@ namespace CoDIA.Extension.Frameworks.DataObjects
     public class U16DataObject : ValueDataObject<ushort>
     {
         public U16DataObject(AttributesProvider attributesProvider) : base(attributesProvider) { }
+        protected override void SetRange(object min, object max) { Min = ConvertValue(min); Max = ConvertValue(max); }
         public ushort Min { get; set; }
         public ushort Max { get; set; } = ushort.MaxValue;
     }
@@ -261,6 +392,7 @@ namespace CoDIA.Extension.Frameworks.DataObjects
     public class I32DataObject : ValueDataObject<int>
     {
         public I32DataObject(AttributesProvider attributesProvider) : base(attributesProvider) { }
+        protected override void SetRange(object min, object max) { Min = ConvertValue(min); Max = ConvertValue(max); }
         public int Min { get; set; } = int.MinValue;
         public int Max { get; set; } = int.MaxValue;
     }
@@ -268,6 +400,7 @@ namespace CoDIA.Extension.Frameworks.DataObjects
     public class FloatDataObject : ValueDataObject<float>
     {
         public FloatDataObject(AttributesProvider attributesProvider) : base(attributesProvider) { }
+        protected override void SetRange(object min, object max) { Min = ConvertValue(min); Max = ConvertValue(max); }
         public float Min { get; set; } = float.MinValue;
         public float Max { get; set; } = float.MaxValue;
     }
@@ -326,6 +459,16 @@ namespace CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects
 
         public EnumItemsList List { get; set; }
 
+        protected override void ApplyAttribute(DataObjectDecoratorAttributeBase attribute)
+        {
+            var list = attribute as CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDEnumeratedListAttribute;
+            if (list != null)
+            {
+                List = list.GetList();
+            }
+            base.ApplyAttribute(attribute);
+        }
+
         public EnumListItem GetCurrentItem()
         {
             return List?.FindByValue(Value) as EnumListItem;
@@ -340,6 +483,16 @@ namespace CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects
 
         public EnumItemsList List { get; set; }
 
+        protected override void ApplyAttribute(DataObjectDecoratorAttributeBase attribute)
+        {
+            var list = attribute as CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDEnumeratedListAttribute;
+            if (list != null)
+            {
+                List = list.GetList();
+            }
+            base.ApplyAttribute(attribute);
+        }
+
         public EnumListItem GetCurrentItem()
         {
             return List?.FindByValue(Value) as EnumListItem;
@@ -353,6 +506,16 @@ namespace CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects
         public EDDBitEnumerated16DataObject(Func<DataObjectDecoratorAttributeBase[]> attributes) : this(new AttributesProvider(attributes)) { }
 
         public BitEnumItemsList List { get; set; }
+
+        protected override void ApplyAttribute(DataObjectDecoratorAttributeBase attribute)
+        {
+            var list = attribute as CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDBitEnumeratedListAttribute;
+            if (list != null)
+            {
+                List = list.List;
+            }
+            base.ApplyAttribute(attribute);
+        }
 
         EnumItemsList CoDIA.Extension.Frameworks.DataObjects.Constraints.IEnumeratedDataObject.List => List;
     }
@@ -382,6 +545,35 @@ namespace CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects
         public EDDMenuDataObject(Func<DataObjectDecoratorAttributeBase[]> attributes) : this(new AttributesProvider(attributes)) { }
 
         public MenuListItem[] Items { get; set; } = new MenuListItem[0];
+
+        /// <summary>
+        /// The items come from the provider the value list attribute names; a dynamic list also
+        /// gives each item's starting validity, one flag an item.
+        /// </summary>
+        protected override void ApplyAttribute(DataObjectDecoratorAttributeBase attribute)
+        {
+            base.ApplyAttribute(attribute);
+            var valueList = attribute as CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstantEDDMenuValueListAttribute;
+            if (valueList == null)
+            {
+                return;
+            }
+            var provider = (IEDDMenuItemsListProvider)Activator.CreateInstance(valueList.Provider, true);
+            Items = provider.GetList();
+            var flags = (valueList as CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.DynamicEDDMenuValueListAttribute)?.Validity;
+            if (flags == null || flags.Length == 0)
+            {
+                return;
+            }
+            if (flags.Length != Items.Length)
+            {
+                CoDIA.Infrastructure.Logging.Log.Error(this, string.Format("{0}: {1} validity flags for {2} menu items", valueList.Provider.Name, flags.Length, Items.Length));
+            }
+            for (int i = 0; i < Math.Min(flags.Length, Items.Length); i++)
+            {
+                Items[i].IsValid = flags[i];
+            }
+        }
 
         public void SetItemValidity(int index, bool isValid)
         {

@@ -50,19 +50,48 @@ namespace CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies
         {
         }
 
+        private bool _calculating;
+
+        /// <summary>Runs the rule once; a change it makes to its own arguments does not run it again meanwhile.</summary>
         public CalcInfo Calculate()
         {
-            PerformDbCChecks();
             var calcInfo = new CalcInfo(this);
-            DoCalculate(calcInfo);
+            if (_calculating)
+            {
+                return calcInfo;
+            }
+            _calculating = true;
+            try
+            {
+                PerformDbCChecks();
+                DoCalculate(calcInfo);
+            }
+            finally
+            {
+                _calculating = false;
+            }
             return calcInfo;
         }
 
+        /// <summary>Reports what a calculation threw instead of passing it to the object that changed.</summary>
+        public static event Action<DependencyBase, Exception> CalculationFailed;
+
         public virtual void ChangedIndication(object sender, IPublishingReasons reason, object argument)
         {
-            if (reason.ValueChanged && sender != DataObject)
+            if (reason.ValueChanged)
             {
-                Calculate();
+                try
+                {
+                    Calculate();
+                }
+                catch (Exception e)
+                {
+                    if (CalculationFailed == null)
+                    {
+                        throw;
+                    }
+                    CalculationFailed(this, e);
+                }
             }
         }
 
@@ -88,9 +117,21 @@ namespace CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies
     {
     }
 
-    /// <summary>A rule that sets the value of its data object from other objects.</summary>
+    /// <summary>A rule that sets other objects' values when the value of its own data object changes.</summary>
     public abstract class FarValueDependency : DependencyBase
     {
+        public override void Init()
+        {
+            DataObject.AddListeningSubscriber(this);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                DataObject.RemoveListeningSubscriber(this);
+            }
+        }
     }
 
     /// <summary>What one calculation of a rule read and changed.</summary>
@@ -281,6 +322,12 @@ namespace CoDIA.Extension.Frameworks.DataObjects.Constraints
                 ? null
                 : string.Format("'{0}' does not match {1} of {2}", value, pattern, dataObject.Tag);
         }
+    }
+
+    /// <summary>A value a constraint rule refused.</summary>
+    public class ConstraintViolationException : Exception
+    {
+        public ConstraintViolationException(string message) : base(message) { }
     }
 
     /// <summary>A data object with an enumeration list.</summary>

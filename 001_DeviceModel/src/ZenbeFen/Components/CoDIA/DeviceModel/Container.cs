@@ -77,8 +77,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
             // the item is valid and not valid e.g. true, false, false, true, ...
             new DynamicEDDMenuValueListAttribute(typeof(Download_Root_MenuItemsList), 
 			    new bool[] { // for array element pos <1> , <5> , ...
-				    true, // element pos <1> , <5> , ... true or false dependend of EDD menu item list definition
-			        true}),
+				    true}),
             // the dependecy maintaines the visibility of the menu items
 		    new DependencyAttribute(typeof(Download_Root_MenuItemsList_GlobalDep), // method to call when the selection variables changes
                 new string[] {"Parameters.UpDownloadDatasetParameter"}) }; // selection variables
@@ -178,18 +177,14 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 				    true, // element pos <38> , <43> , ... true or false dependend of EDD menu item list definition
 				    true, // element pos <39> , <44> , ... true or false dependend of EDD menu item list definition
 				    true, // element pos <40> , <45> , ... true or false dependend of EDD menu item list definition
-				    true, // element pos <41> , <46> , ... true or false dependend of EDD menu item list definition
-				    true, // element pos <42> , <47> , ... true or false dependend of EDD menu item list definition
-				    true, // element pos <43> , <48> , ... true or false dependend of EDD menu item list definition
-				    true, // element pos <44> , <49> , ... true or false dependend of EDD menu item list definition
 				    true}),
             // the dependecy maintaines the visibility of the menu items
 		    new DependencyAttribute(typeof(Upload_Root_MenuItemsList_GlobalDep), // method to call when the selection variables changes
                 new string[] {"Parameters.STD_ModuleID_1"}) }; // selection variables
         }
         /// <summary>
-        /// The dependency classes merged into this member set indices up to 39, so the flag array
-        /// must keep at least 40 entries.
+        /// The dependency classes merged into this member set indices up to 40, so the flag array
+        /// must keep at least 41 entries.
         /// </summary>
         public EDDMenuDataObject Upload_SaveRestore = new EDDMenuDataObject(Upload_SaveRestore_Attrs);
         static DataObjectDecoratorAttributeBase[] Upload_SaveRestore_Attrs()
@@ -244,15 +239,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 				    true, // element pos <38> , <41> , ... true or false dependend of EDD menu item list definition
 				    true, // element pos <39> , <42> , ... true or false dependend of EDD menu item list definition
 				    true, // element pos <40> , <43> , ... true or false dependend of EDD menu item list definition
-				    true, // element pos <41> , <44> , ... true or false dependend of EDD menu item list definition
-				    true, // element pos <42> , <45> , ... true or false dependend of EDD menu item list definition
-				    true, // element pos <43> , <46> , ... true or false dependend of EDD menu item list definition
-				    true, // element pos <44> , <47> , ... true or false dependend of EDD menu item list definition
-				    true, // element pos <45> , <48> , ... true or false dependend of EDD menu item list definition
-				    true, // element pos <46> , <49> , ... true or false dependend of EDD menu item list definition
-				    true, // element pos <47> , <50> , ... true or false dependend of EDD menu item list definition
-				    true, // element pos <48> , <51> , ... true or false dependend of EDD menu item list definition
-				    true, // element pos <49> , <52> , ... true or false dependend of EDD menu item list definition
 				    true}) };
         }
     }
@@ -422,8 +408,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
             calcInfo.CheckAttribute(thisDO, "MenuItems");
             calcInfo.CheckArgument(STD_ModuleID_1);
 
-            // Same split as the Upload_Root rule, but the save and restore items sit at indices 38
-            // and 39 in this menu, not 39 and 40.
+            // Same split as the Upload_Root rule: this menu lists the same items in the same order.
             if (STD_ModuleID_1.Value == 0xAF)
             {
                 // set the menu item (download files) visibility accordingly
@@ -432,8 +417,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
                 thisDO.SetItemValidity(23, true); //        <Include><ID>BlockEventStatus</ID></Include>
                 thisDO.SetItemValidity(24, true); //        <Include><ID>BlockEventNotification</ID></Include>
                 thisDO.SetItemValidity(33, true); // <Write>  <Include><ID>DDSession</ID></Include>
-                thisDO.SetItemValidity(38, false); //        <Include><ID>ff_save</ID></Include>
-                thisDO.SetItemValidity(39, false); //        <Include><ID>ff_restore</ID></Include>
+                thisDO.SetItemValidity(39, false); //        <Include><ID>ff_save</ID></Include>
+                thisDO.SetItemValidity(40, false); //        <Include><ID>ff_restore</ID></Include>
             }
             else
             {
@@ -442,8 +427,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
                 thisDO.SetItemValidity(23, false);
                 thisDO.SetItemValidity(24, false);
                 thisDO.SetItemValidity(33, false);
-                thisDO.SetItemValidity(38, true);  //        <Include><ID>ff_save</ID></Include>
-                thisDO.SetItemValidity(39, true);  //        <Include><ID>ff_restore</ID></Include>
+                thisDO.SetItemValidity(39, true);  //        <Include><ID>ff_save</ID></Include>
+                thisDO.SetItemValidity(40, true);  //        <Include><ID>ff_restore</ID></Include>
             }
             // Item 34 is hidden whatever the module ID.
             thisDO.SetItemValidity(34, false); // <Read>

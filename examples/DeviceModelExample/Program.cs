@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using CoDIA.Extension.EDDDataTypes.ListItem;
+using CoDIA.Extension.Frameworks.DataObjects;
+using CoDIA.Extension.Frameworks.DataObjects.Constraints;
+using CoDIA.Extension.Frameworks.DataObjects.Framework;
+using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects;
+using CoDIA.Host;
+using ZenbeFen.Components.CoDIA.DeviceModel;
+using ZenbeFen.Components.CoDIA.DeviceModel.CDI_11_25_0101_CLD18;
+
+namespace DeviceModelExample
+{
+	/// <summary>
+	/// Does the host's part for the device model: creates the dataset, the sessions and the menu
+	/// containers, sets the NAME=VALUE pairs of the command line on the offline dataset in their
+	/// order, and prints what the model's rules changed and the menu trees.
+	/// Usage: DeviceModelExample.exe [NAME=VALUE ...]
+	/// </summary>
+	public static class Program
+	{
+		public static void Main(string[] args)
+		{
+			var host = new DeviceModelHost();
+			var dataset = new Dataset();
+			var offline = (OfflineDeviceModelDataset)dataset.OfflineModel;
+			host.Host.DatasetState.IsOfflineDataset.Value = true;
+			host.Build(offline);
+			var offlineMenus = new DatasetMasterOfflineMenuContainer();
+			host.Build(offlineMenus, offline.Parameters);
+			var online = new OnlineDeviceModelDatasetSession();
+			host.Build(online);
+			var onlineMenus = new DatasetMasterOnlineMenuContainer();
+			host.Build(onlineMenus, online.Parameters);
+			host.Build(new UpDownloadOfflineDeviceModelDatasetSession());
+
+			Console.WriteLine("Host notes while building:");
+			foreach (var message in host.Messages)
+			{
+				Console.WriteLine("  " + message);
+			}
+			host.Messages.Clear();
+
+			var before = Snapshot(offline.Parameters);
+			foreach (var pair in args)
+			{
+				var parts = pair.Split(new[] { '=' }, 2);
+				var parameter = parts.Length == 2 ? offline.Parameters.FindDataObject(parts[0]) : null;
+				if (parameter == null)
+				{
+					Console.WriteLine("{0}: the model has no such parameter", parts[0]);
+					continue;
+				}
+				try
+				{
+					parameter.RawValue = parts[1];
+					Console.WriteLine("{0} set to {1}", parts[0], Describe(parameter));
+				}
+				catch (ConstraintViolationException e)
+				{
+					Console.WriteLine("{0}={1} refused: {2}", parts[0], parts[1], e.Message);
+				}
+				catch (FormatException)
+				{
+					Console.WriteLine("{0}={1} refused: not a value of this parameter", parts[0], parts[1]);
+				}
+			}
+			foreach (var message in host.Messages)
+			{
+				Console.WriteLine("  host: " + message);
+			}
+
+			Console.WriteLine();
+			Console.WriteLine("Parameters that changed:");
+			var after = Snapshot(offline.Parameters);
+			foreach (var name in after.Keys.Where(k => before[k] != after[k]))
+			{
+				Console.WriteLine("  {0}: {1}", name, after[name]);
+				Console.WriteLine("  {0}  was {1}", new string(' ', name.Length), before[name]);
+			}
+
+			Console.WriteLine();
+			Console.WriteLine("Offline menu tree:");
+			PrintMenu(offlineMenus, offlineMenus.Offline_root_menu, 1, new HashSet<string>());
+			Console.WriteLine();
+			Console.WriteLine("Online menu tree:");
+			PrintMenu(onlineMenus, onlineMenus.FindDataObject("Online_root_menu") as EDDMenuDataObject, 1, new HashSet<string>());
+		}
+
+		private static Dictionary<string, string> Snapshot(DataObjectTreeNode container)
+		{
+			return container.Children.ToDictionary(c => c.Key, c => Describe(c.Value));
+		}
+
+		private static string Describe(DataObjectBase parameter)
+		{
+			var text = string.Format("value {0}", parameter.RawValue);
+			var current = (parameter as EDDEnumerated8DataObject)?.GetCurrentItem() ?? (parameter as EDDEnumerated16DataObject)?.GetCurrentItem();
+			if (current != null)
+			{
+				text += " (" + current.Description + ")";
+			}
+			var f = parameter as FloatDataObject;
+			if (f != null)
+			{
+				text += string.Format(", range {0} to {1}, unit {2}", f.Min, f.Max, f.Unit);
+			}
+			return text + string.Format(", {0}, {1}", parameter.IsDeviceWritable ? "writable" : "write-protected", parameter.IsVisible ? "visible" : "hidden");
+		}
+
+		private static void PrintMenu(DataObjectTreeNode menus, EDDMenuDataObject menu, int depth, HashSet<string> seen)
+		{
+			if (menu == null || !seen.Add(menu.Tag) || depth > 3)
+			{
+				return;
+			}
+			foreach (var item in menu.Items)
+			{
+				Console.WriteLine("{0}[{1}] {2}: {3}", new string(' ', depth * 2), item.IsValid ? "x" : " ", item.GetType().Name.Replace("MenuListItem", ""), item);
+				if (item is MenuMenuListItem)
+				{
+					PrintMenu(menus, menus.FindDataObject(item.Reference) as EDDMenuDataObject, depth + 1, seen);
+				}
+			}
+		}
+	}
+}
