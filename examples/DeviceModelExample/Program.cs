@@ -14,9 +14,11 @@ namespace DeviceModelExample
 {
 	/// <summary>
 	/// Does the host's part for the device model: creates the dataset, the sessions and the menu
-	/// containers, sets the NAME=VALUE pairs of the command line on the offline dataset in their
-	/// order, and prints what the model's rules changed and the menu trees.
-	/// Usage: DeviceModelExample.exe [NAME=VALUE ...]
+	/// containers, and takes the command line in its order: NAME=VALUE sets a parameter of the
+	/// offline dataset, device:NAME=VALUE one of the transmitter stand-in, and online, upload,
+	/// download and offline are the host's commands on the connected transmitter. It prints what
+	/// the model's rules changed, the sequence results, messages and values moved, and the menu trees.
+	/// Usage: DeviceModelExample.exe [NAME=VALUE | device:NAME=VALUE | online | upload | download | offline ...]
 	/// </summary>
 	public static class Program
 	{
@@ -33,7 +35,11 @@ namespace DeviceModelExample
 			host.Build(online);
 			var onlineMenus = new DatasetMasterOnlineMenuContainer();
 			host.Build(onlineMenus, online.Parameters);
-			host.Build(new UpDownloadOfflineDeviceModelDatasetSession());
+			var lists = new UpDownloadOfflineDeviceModelDatasetSession();
+			host.Build(lists);
+			var device = new Transmitter(online.Parameters);
+			var connection = new DeviceConnection(host, new Methods(), offline, online, lists, device);
+			connection.Messaging.Shown += message => Console.WriteLine("  message shown: " + message);
 
 			Console.WriteLine("Host notes while building:");
 			foreach (var message in host.Messages)
@@ -45,6 +51,10 @@ namespace DeviceModelExample
 			var before = Snapshot(offline.Parameters);
 			foreach (var pair in args)
 			{
+				if (RunCommand(pair, connection, offline.Parameters, device))
+				{
+					continue;
+				}
 				var parts = pair.Split(new[] { '=' }, 2);
 				var parameter = parts.Length == 2 ? offline.Parameters.FindDataObject(parts[0]) : null;
 				if (parameter == null)
@@ -86,6 +96,39 @@ namespace DeviceModelExample
 			Console.WriteLine();
 			Console.WriteLine("Online menu tree:");
 			PrintMenu(onlineMenus, onlineMenus.FindDataObject("Online_root_menu") as EDDMenuDataObject, 1, new HashSet<string>());
+		}
+
+		/// <summary>Runs a host command or sets a device value; false when the argument is neither.</summary>
+		private static bool RunCommand(string argument, DeviceConnection connection, DataObjectTreeNode parameters, Transmitter device)
+		{
+			if (argument.StartsWith("device:"))
+			{
+				var parts = argument.Substring(7).Split(new[] { '=' }, 2);
+				device.Set(parts[0], Convert.ChangeType(parts[1], device.Get(parts[0]).GetType()));
+				Console.WriteLine("device {0} set to {1}", parts[0], parts[1]);
+				return true;
+			}
+			var offlineBefore = parameters.Children.ToDictionary(c => c.Key, c => Convert.ToString(c.Value.RawValue));
+			var deviceBefore = device.Values.ToDictionary(v => v.Key, v => Convert.ToString(v.Value));
+			CoDIA.Infrastructure.Exceptions.CoDIAException result;
+			switch (argument)
+			{
+				case "online": result = connection.GoOnline(); break;
+				case "offline": result = connection.GoOffline(); break;
+				case "upload": result = connection.Upload("Upload_Root"); break;
+				case "download": result = connection.Download("Download_Root"); break;
+				default: return false;
+			}
+			Console.WriteLine("{0}: {1}", argument, result.Message);
+			foreach (var moved in parameters.Children.Where(c => Convert.ToString(c.Value.RawValue) != offlineBefore[c.Key]))
+			{
+				Console.WriteLine("  offline {0}: {1} -> {2}", moved.Key, offlineBefore[moved.Key], moved.Value.RawValue);
+			}
+			foreach (var moved in device.Values.Where(v => Convert.ToString(v.Value) != deviceBefore[v.Key]))
+			{
+				Console.WriteLine("  device {0}: {1} -> {2}", moved.Key, deviceBefore[moved.Key], moved.Value);
+			}
+			return true;
 		}
 
 		private static Dictionary<string, string> Snapshot(DataObjectTreeNode container)

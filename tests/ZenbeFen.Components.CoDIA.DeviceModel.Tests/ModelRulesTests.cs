@@ -44,8 +44,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.Tests
 		public void AValueTheConstraintRefusesIsNotTaken()
 		{
 			var parameters = new OfflineModel().Parameters;
-			Assert.Throws<ConstraintViolationException>(() => parameters.ST1_SensorOffset_1.Value = 99f);
-			Assert.Throws<ConstraintViolationException>(() => parameters.MS_Unit_1.Value = 77);
+			Assert.Throws<ConstraintViolationException>(() => parameters.ST1_SensorOffset_1.RawValue = 99f);
+			Assert.Throws<ConstraintViolationException>(() => parameters.MS_Unit_1.RawValue = "77");
 			Assert.Equal(0f, parameters.ST1_SensorOffset_1.Value);
 			Assert.Equal(32, parameters.MS_Unit_1.Value);
 		}

@@ -234,6 +234,11 @@ namespace CoDIA.Extension.Frameworks.DataObjects.Framework
             set { }
         }
 
+        /// <summary>Takes a value read from the device, which no constraint rule is asked about.</summary>
+        public virtual void SetFromDevice(object value)
+        {
+        }
+
         public DataObjectDecoratorAttributeBase[] Attributes { get; }
 
         public string Tag { get; set; }
@@ -313,7 +318,7 @@ namespace CoDIA.Extension.Frameworks.DataObjects.DataObjects
 
         public CoDIA.Infrastructure.Localization.LocalizedString Unit { get; set; }
 
-        /// <summary>A new value is asked of the constraint rules first, then the subscribers and the parent are told.</summary>
+        /// <summary>The value the model's own code sets; the subscribers and the parent are told of a change.</summary>
         public virtual T Value
         {
             get { return _value; }
@@ -323,16 +328,32 @@ namespace CoDIA.Extension.Frameworks.DataObjects.DataObjects
                 {
                     return;
                 }
-                CheckConstraints(value);
                 _value = value;
                 ChangeNotification(this, PublishingReasons.ValueChange);
             }
         }
 
+        /// <summary>A value entered through the host: the constraint rules are asked about it first.</summary>
         public override object RawValue
         {
             get { return _value; }
-            set { Value = ConvertValue(value); }
+            set
+            {
+                var converted = ConvertValue(value);
+                CheckConstraints(converted);
+                Value = converted;
+            }
+        }
+
+        public override void SetFromDevice(object value)
+        {
+            var converted = ConvertValue(value);
+            if (Equals(_value, converted))
+            {
+                return;
+            }
+            _value = converted;
+            ChangeNotification(this, PublishingReasons.ValueChange);
         }
 
         protected static T ConvertValue(object value)

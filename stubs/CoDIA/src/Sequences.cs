@@ -13,7 +13,7 @@ namespace CoDIA.Infrastructure.Exceptions
     /// <summary>The outcome of a sequence or a request; Success is the one that is no failure.</summary>
     public class CoDIAException : Exception
     {
-        public static readonly CoDIAException Success = new CoDIAException(null);
+        public static readonly CoDIAException Success = new CoDIAException("Success");
 
         public CoDIAException(string message)
             : base(message)

@@ -574,8 +574,10 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 
                         if (!context.ExecutionResult.Result.IsSuccessful())
                         {
-                            // A failed write jumps to reporting with exception left as set before
-                            // the write.
+                            // A failed write is reported as a failed start of the download.
+                            exception = new CoDIAException("Cannot set download mode. Download not started.");
+                            message = new LocalizedStringValue("DeviceModelResources", "DownloadFailed", "dbbfd0ad-ace4-e4d2-c31e-77459290a5b5", "Download failed", "-", new object[0]);
+                            DownloadError = true;
                             step = ReportResult;
                             break;
                         }
@@ -607,27 +609,23 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
                             break;
                         }
 
-                        // If the last read failed, exception keeps its previous value and no
-                        // status judgement is made.
-                        if (context.ExecutionResult.Result.IsSuccessful())
+                        // Only a successful read of this status counts as acceptance. A failed read,
+                        // or any other final status including 0x8157 after the poll limit, is
+                        // treated as not started.
+                        if (context.ExecutionResult.Result.IsSuccessful() && UDLStatus == 0x805F)
                         {
-                            // Only this status counts as acceptance. Any other final status,
-                            // including 0x8157 after the poll limit, is treated as not started.
-                            if (UDLStatus == 0x805F)
-                            {
-                                // Download flag has been accepted by the device
-                                exception = CoDIAException.Success;
-                                DownloadError = false;
-                            }
-                            else
-                            {
-                                exception = new CoDIAException("Download not started.");
-                                // The sequence result set here is overwritten by
-                                // SetSequenceResult(exception) at the end of the method.
-                                context.SetSequenceResult(new CoDIAException("Cannot set download mode. Device did not accept download flag. Download not started."));
-                                message = new LocalizedStringValue("DeviceModelResources", "DownloadFailed", "dbbfd0ad-ace4-e4d2-c31e-77459290a5b5", "Download failed", "-", new object[0]);
-                                DownloadError = true;
-                            }
+                            // Download flag has been accepted by the device
+                            exception = CoDIAException.Success;
+                            DownloadError = false;
+                        }
+                        else
+                        {
+                            exception = new CoDIAException("Download not started.");
+                            // The sequence result set here is overwritten by
+                            // SetSequenceResult(exception) at the end of the method.
+                            context.SetSequenceResult(new CoDIAException("Cannot set download mode. Device did not accept download flag. Download not started."));
+                            message = new LocalizedStringValue("DeviceModelResources", "DownloadFailed", "dbbfd0ad-ace4-e4d2-c31e-77459290a5b5", "Download failed", "-", new object[0]);
+                            DownloadError = true;
                         }
                         step = ReportResult;
                         break;
@@ -811,12 +809,14 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
                         step = 3;
                         break;
 
-                    // ExecutionResult is the status read from step 2. If that read failed,
-                    // everything up to PreparationsDone is skipped, including the access-code
-                    // reset.
+                    // ExecutionResult is the status read from step 2. If that read failed, the
+                    // download is reported as failed and everything up to PreparationsDone is
+                    // skipped, including the access-code reset.
                     case 3:
                         if (!context.ExecutionResult.Result.IsSuccessful())
                         {
+                            exception = new CoDIAException("Download failed.");
+                            message = new LocalizedStringValue("DeviceModelResources", "DownloadFailed", "dbbfd0ad-ace4-e4d2-c31e-77459290a5b5", "Download failed", "-", new object[0]);
                             step = PreparationsDone;
                             break;
                         }
