@@ -57,8 +57,11 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 		}
 	}
 
-	/// <summary>Delete password: applies to the Maintenance role while a password is defined.</summary>
-	public class Button_DeletePassword_GlobalDep : AttributeDependency
+	/// <summary>
+	/// A button of the Maintenance role that needs a defined password: delete password and
+	/// logout apply only then.
+	/// </summary>
+	public abstract class MaintenancePasswordButton_GlobalDepBase : AttributeDependency
 	{
 		public override void DoCalculate(CalcInfo calcInfo)
 		{
@@ -73,20 +76,12 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 		}
 	}
 
-	/// <summary>Logout: applies to the Maintenance role while a password is defined to log in again.</summary>
-	public class Button_LogoutMaintenance_GlobalDep : AttributeDependency
+	public class Button_DeletePassword_GlobalDep : MaintenancePasswordButton_GlobalDepBase
 	{
-		public override void DoCalculate(CalcInfo calcInfo)
-		{
-			EDDMethodDataObject thisDO = DataObject as EDDMethodDataObject;
-			EDDEnumerated16DataObject userLevel = _arguments[0] as EDDEnumerated16DataObject;
-			EDDU16DataObject writeProtectionCode = _arguments[1] as EDDU16DataObject;
-			calcInfo.CheckArgument(userLevel);
-			calcInfo.CheckArgument(writeProtectionCode);
+	}
 
-			thisDO.IsNotApplicable = writeProtectionCode.Value == 0 || userLevel.Value != GlobalDepHelper.MaintenanceUserLevel;
-			calcInfo.CheckAttribute(thisDO, "Validity");
-		}
+	public class Button_LogoutMaintenance_GlobalDep : MaintenancePasswordButton_GlobalDepBase
+	{
 	}
 
 	/// <summary>Reset password: applies while a password is defined, whatever the role.</summary>
