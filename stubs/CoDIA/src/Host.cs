@@ -47,7 +47,6 @@ namespace CoDIA.Host
         public DeviceModelHost()
         {
             Attach(Host, null, "^");
-            DependencyBase.CalculationFailed += (rule, e) => Report(rule.GetType().Name + ": " + e.Message);
             CoDIA.Infrastructure.Logging.Log.Written += (level, sender, message) =>
             {
                 if (level == "ERROR")
@@ -82,6 +81,10 @@ namespace CoDIA.Host
                 }
             }
             MergeIn(root, bound);
+            foreach (var rule in bound)
+            {
+                rule.CalculationFailed = (failed, e) => Report(failed.GetType().Name + ": " + e.Message);
+            }
             foreach (var rule in bound.Where(r => r is AttributeDependency))
             {
                 Run(rule);

@@ -74,7 +74,7 @@ namespace CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies
         }
 
         /// <summary>Reports what a calculation threw instead of passing it to the object that changed.</summary>
-        public static event Action<DependencyBase, Exception> CalculationFailed;
+        public Action<DependencyBase, Exception> CalculationFailed { get; set; }
 
         public virtual void ChangedIndication(object sender, IPublishingReasons reason, object argument)
         {

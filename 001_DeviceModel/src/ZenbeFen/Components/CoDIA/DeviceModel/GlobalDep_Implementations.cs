@@ -98,14 +98,18 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 		}
 	}
 
-	/// <summary>Writeprotection DevTemp_Unit_1</summary>
-	public class DevTemp_Unit_1_GlobalDep : AttributeDependency
+	/// <summary>Writeprotection of a parameter from the user level, its only argument.</summary>
+	public abstract class UserLevelWriteProtection_GlobalDepBase : AttributeDependency
 	{
 		public override void DoCalculate(CalcInfo calcInfo)
 		{
-			Log.Debug(this, "Parameter: DevTemp_Unit_1 start WriteProtection Dependency");
+			Log.Debug(this, "Parameter: " + DataObject.Tag + " start WriteProtection Dependency");
 			GlobalDepHelper.SetWriteProtection(calcInfo, DataObject, _arguments[0] as EDDEnumerated16DataObject);
 		}
+	}
+
+	public class DevTemp_Unit_1_GlobalDep : UserLevelWriteProtection_GlobalDepBase
+	{
 	}
 
 	/// <summary>
@@ -249,31 +253,16 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 		}
 	}
 
-	/// <summary>Writeprotection STD_ENPDeviceTag_1</summary>
-	public class STD_ENPDeviceTag_1_GlobalDep : AttributeDependency
+	public class STD_ENPDeviceTag_1_GlobalDep : UserLevelWriteProtection_GlobalDepBase
 	{
-		public override void DoCalculate(CalcInfo calcInfo)
-		{
-			GlobalDepHelper.SetWriteProtection(calcInfo, DataObject, _arguments[0] as EDDEnumerated16DataObject);
-		}
 	}
 
-	/// <summary>Writeprotection STD_ResetLevel_1</summary>
-	public class STD_ResetLevel_1_GlobalDep : AttributeDependency
+	public class STD_ResetLevel_1_GlobalDep : UserLevelWriteProtection_GlobalDepBase
 	{
-		public override void DoCalculate(CalcInfo calcInfo)
-		{
-			GlobalDepHelper.SetWriteProtection(calcInfo, DataObject, _arguments[0] as EDDEnumerated16DataObject);
-		}
 	}
 
-	/// <summary>Writeprotection STD_UDLOperationCode_1</summary>
-	public class STD_UDLOperationCode_1_GlobalDep : AttributeDependency
+	public class STD_UDLOperationCode_1_GlobalDep : UserLevelWriteProtection_GlobalDepBase
 	{
-		public override void DoCalculate(CalcInfo calcInfo)
-		{
-			GlobalDepHelper.SetWriteProtection(calcInfo, DataObject, _arguments[0] as EDDEnumerated16DataObject);
-		}
 	}
 
 	/// <summary>Logout: clears the access code, so the device falls back to the lower role.</summary>
