@@ -14,7 +14,7 @@ namespace DeviceModelExample
 {
 	/// <summary>
 	/// Does the host's part for the device model: creates the dataset, the sessions and the menu
-	/// containers, and takes the command line in its order: NAME=VALUE sets a parameter of the
+	/// containers (each dataset with its own offline or online state), and takes the command line in its order: NAME=VALUE sets a parameter of the
 	/// offline dataset, device:NAME=VALUE one of the transmitter stand-in, and online, upload,
 	/// download and offline are the host's commands on the connected transmitter. It prints what
 	/// the model's rules changed, the sequence results, messages and values moved, and the menu trees.
@@ -27,7 +27,6 @@ namespace DeviceModelExample
 			var host = new DeviceModelHost();
 			var dataset = new Dataset();
 			var offline = (OfflineDeviceModelDataset)dataset.OfflineModel;
-			host.Host.DatasetState.IsOfflineDataset.Value = true;
 			host.Build(offline);
 			var offlineMenus = new DatasetMasterOfflineMenuContainer();
 			host.Build(offlineMenus, offline.Parameters);
@@ -36,7 +35,9 @@ namespace DeviceModelExample
 			var onlineMenus = new DatasetMasterOnlineMenuContainer();
 			host.Build(onlineMenus, online.Parameters);
 			var lists = new UpDownloadOfflineDeviceModelDatasetSession();
-			host.Build(lists);
+			host.Build(lists, offline.Parameters);
+			var offlineSession = new DatasetSessionOfflineMenuContainer();
+			host.Build(offlineSession, offline.Parameters);
 			var device = new Transmitter(online.Parameters);
 			var connection = new DeviceConnection(host, new Methods(), offline, online, lists, device);
 			connection.Messaging.Shown += message => Console.WriteLine("  message shown: " + message);
@@ -93,6 +94,9 @@ namespace DeviceModelExample
 			Console.WriteLine();
 			Console.WriteLine("Offline menu tree:");
 			PrintMenu(offlineMenus, offlineMenus.Offline_root_menu, 1, new HashSet<string>());
+			Console.WriteLine();
+			Console.WriteLine("Offline session menu tree:");
+			PrintMenu(offlineSession, offlineSession.Offline_root_menu, 1, new HashSet<string>());
 			Console.WriteLine();
 			Console.WriteLine("Online menu tree:");
 			PrintMenu(onlineMenus, onlineMenus.FindDataObject("Online_root_menu") as EDDMenuDataObject, 1, new HashSet<string>());

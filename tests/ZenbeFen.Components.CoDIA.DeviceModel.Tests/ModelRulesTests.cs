@@ -97,6 +97,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.Tests
 		public void MenusHoldTheirItemsAndRulesSwitchThem()
 		{
 			var model = new OfflineModel();
+			var session = new DatasetSessionOfflineMenuContainer();
+			model.Host.Build(session, model.Parameters);
 			var upload = model.Menus.Upload_Root;
 			Assert.Equal(41, upload.Items.Length);
 			Assert.Equal("ST1_SensorType_1", model.Menus.Offline_Sensor20.Items[1].Reference);
@@ -105,8 +107,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.Tests
 
 			model.Parameters.STD_ModuleID_1.Value = 0xAF;
 
-			Assert.True(upload.Items[21].IsValid);
-			Assert.False(upload.Items[39].IsValid);
+			Assert.True(upload.Items[21].IsValid && session.Upload_Root.Items[21].IsValid);
+			Assert.False(upload.Items[39].IsValid || session.Upload_Root.Items[39].IsValid);
 		}
 
 		[Fact]
@@ -121,16 +123,14 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.Tests
 	public class AccessLevelTests
 	{
 		[Fact]
-		public void TheOperatorLevelWriteProtectsAndLowersTheLocalUserLevel()
+		public void TheOperatorLevelWriteProtects()
 		{
 			var parameters = new OfflineModel().Parameters;
-			Assert.Equal(2, parameters.LocalUserLevel.Value);
 			Assert.True(parameters.ST1_SensorType_1.IsDeviceWritable);
 			Assert.True(parameters.STD_ENPDeviceTag_1.IsDeviceWritable);
 
 			parameters.STD_UserLevel_1.Value = 33014;
 
-			Assert.Equal(1, parameters.LocalUserLevel.Value);
 			Assert.False(parameters.ST1_SensorType_1.IsDeviceWritable);
 			Assert.False(parameters.STD_ENPDeviceTag_1.IsDeviceWritable);
 			Assert.False(parameters.ST1_CalVandusenR0_1.IsDeviceWritable);
@@ -150,6 +150,58 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.Tests
 			parameters.STD_UserLevel_1.Value = 33014;
 			Assert.True(parameters.Button_LogoutMaintenance.IsNotApplicable);
 			Assert.False(parameters.Button_ResetPassword.IsNotApplicable);
+		}
+
+		[Fact]
+		public void LogoutAndDeletePasswordAreOfferedOnlyAtMaintenance()
+		{
+			var model = new ConnectedModel();
+			var userManagement = model.OnlineMenus.Online_UserManagement20;
+			Assert.True(userManagement.Items[1].IsValid && userManagement.Items[2].IsValid);
+
+			model.Online.Parameters.STD_DefineDeviceWriteProtection_1.Value = 1234;
+			model.Online.Parameters.STD_AccessCode_1.Value = 1;
+
+			Assert.Equal(Transmitter.Operator, model.Online.Parameters.STD_UserLevel_1.Value);
+			Assert.False(userManagement.Items[1].IsValid || userManagement.Items[2].IsValid);
+		}
+
+		[Fact]
+		public void TheAccessCodeCanBeEnteredAtOperatorOnlineAndOffline()
+		{
+			var model = new ConnectedModel();
+			model.Online.Parameters.STD_DefineDeviceWriteProtection_1.Value = 1234;
+			model.Online.Parameters.STD_AccessCode_1.Value = 1;
+			model.Offline.Parameters.STD_UserLevel_1.Value = 33014;
+
+			foreach (var accessCode in new[] { model.Online.Parameters.STD_AccessCode_1, model.Offline.Parameters.STD_AccessCode_1 })
+			{
+				Assert.True(accessCode.IsDeviceWritable && accessCode.IsVisible);
+			}
+		}
+
+		[Fact]
+		public void PasswordButtonsChangeTheTransmitter()
+		{
+			var model = new ConnectedModel();
+			var online = model.Online.Parameters;
+			online.STD_DefineDeviceWriteProtection_1.Value = 1234;
+			online.STD_AccessCode_1.Value = 1234;
+			Assert.Equal(2, online.LocalUserLevel.Value);
+			Assert.Equal(1, model.Offline.Parameters.LocalUserLevel.Value);
+
+			model.Host.Execute(model.OnlineMenus.Button_LogoutMaintenance);
+			Assert.Equal(Transmitter.Operator, model.Device.Get("STD_UserLevel_1"));
+			Assert.Equal(1, online.LocalUserLevel.Value);
+
+			online.STD_AccessCode_1.Value = 1234;
+			model.Host.Execute(model.OnlineMenus.Button_ResetPassword);
+			Assert.Equal((ushort)0, model.Device.Get("STD_DeviceWriteProtectionCode_1"));
+
+			online.STD_DefineDeviceWriteProtection_1.Value = 4321;
+			model.Host.Execute(model.OnlineMenus.Button_DeletePassword);
+			Assert.Equal((ushort)0, model.Device.Get("STD_DeviceWriteProtectionCode_1"));
+			Assert.Equal(Transmitter.Maintenance, model.Device.Get("STD_UserLevel_1"));
 		}
 	}
 }

@@ -13,20 +13,25 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.Tests
 	{
 		public ConnectedModel()
 		{
-			var host = new DeviceModelHost();
+			Host = new DeviceModelHost();
+			var host = Host;
 			Offline = (OfflineDeviceModelDataset)new Dataset().OfflineModel;
 			host.Build(Offline);
 			Online = new OnlineDeviceModelDatasetSession();
 			host.Build(Online);
 			var lists = new UpDownloadOfflineDeviceModelDatasetSession();
-			host.Build(lists);
+			host.Build(lists, Offline.Parameters);
+			OnlineMenus = new DatasetMasterOnlineMenuContainer();
+			host.Build(OnlineMenus, Online.Parameters);
 			Device = new Transmitter(Online.Parameters);
 			Connection = new DeviceConnection(host, new Methods(), Offline, Online, lists, Device);
 			Assert.True(Connection.GoOnline().IsSuccess());
 		}
 
+		public DeviceModelHost Host { get; }
 		public OfflineDeviceModelDataset Offline { get; }
 		public OnlineDeviceModelDatasetSession Online { get; }
+		public DatasetMasterOnlineMenuContainer OnlineMenus { get; }
 		public Transmitter Device { get; }
 		public DeviceConnection Connection { get; }
 	}
@@ -67,6 +72,21 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.Tests
 		}
 
 		[Fact]
+		public void AnRtdModuleTransfersTheCallendarVanDusenCoefficients()
+		{
+			var model = new ConnectedModel();
+			model.Device.Set("STD_ModuleID_1", (ushort)0xAF);
+			model.Device.Set("ST1_CalVandusenR0_1", 120f);
+
+			Assert.True(model.Connection.Upload("Upload_Root").IsSuccess());
+			Assert.Equal(120f, model.Offline.Parameters.ST1_CalVandusenR0_1.Value);
+
+			model.Offline.Parameters.ST1_CalVandusenR0_1.Value = 200f;
+			Assert.True(model.Connection.Download("Download_Root").IsSuccess());
+			Assert.Equal(200f, model.Device.Get("ST1_CalVandusenR0_1"));
+		}
+
+		[Fact]
 		public void ADownloadTheDeviceRefusesEndsWithTheModelsMessage()
 		{
 			var wrongModule = new ConnectedModel();
@@ -87,7 +107,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel.Tests
 		{
 			var startRefused = new ConnectedModel();
 			startRefused.Device.RefusedWrites.Add(startRefused.Device.AddressOf("STD_UDLOperationCode_1"));
-			Assert.False(startRefused.Connection.Download("Download_Root").IsSuccess());
+			Assert.Equal("Cannot set download mode. Download not started.", startRefused.Connection.Download("Download_Root").Message);
 			Assert.Contains("Download failed", startRefused.Connection.Messaging.Messages);
 
 			var parameterRefused = new ConnectedModel();

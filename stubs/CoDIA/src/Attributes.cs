@@ -49,8 +49,7 @@ namespace CoDIA.Extension.Frameworks.DataObjects.Attributes
 
     public class ConstantHelpLinkAttribute : DataObjectDecoratorAttributeBase
     {
-        public ConstantHelpLinkAttribute(string link) { Link = link; }
-        public string Link { get; }
+        public ConstantHelpLinkAttribute(string link) { }
     }
 
     /// <summary>The default value of a data object.</summary>
@@ -101,13 +100,10 @@ namespace CoDIA.Extension.Frameworks.DataObjects.Attributes
 
         public RefreshParametersAttribute(RefreshBehaviour behaviour, int delayMilliseconds, params string[] parameters)
         {
-            Behaviour = behaviour;
-            DelayMilliseconds = delayMilliseconds;
             Parameters = parameters ?? new string[0];
         }
 
-        public RefreshBehaviour Behaviour { get; }
-        public int DelayMilliseconds { get; }
+        /// <summary>The parameters the host reads again from the device after it wrote this one.</summary>
         public string[] Parameters { get; }
     }
 }
@@ -183,8 +179,7 @@ namespace CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.Attributes
     /// <summary>A button that opens a module of the host.</summary>
     public class OpenModuleAttribute : DataObjectDecoratorAttributeBase
     {
-        public OpenModuleAttribute(string module) { Module = module; }
-        public string Module { get; }
+        public OpenModuleAttribute(string module) { }
     }
 }
 
@@ -243,58 +238,48 @@ namespace CoDIA.Extension.Frameworks.EDDDataObjects.Attributes
     public class DeviceReadableWritableAttribute : DataObjectDecoratorAttributeBase
     {
         public DeviceReadableWritableAttribute(bool readable, bool writable)
-            : this(readable, writable, false)
         {
+            Writable = writable;
         }
 
         public DeviceReadableWritableAttribute(bool readable, bool writable, bool onlyOnline)
+            : this(readable, writable)
         {
-            Readable = readable;
-            Writable = writable;
-            OnlyOnline = onlyOnline;
         }
 
-        public bool Readable { get; }
         public bool Writable { get; }
-        public bool OnlyOnline { get; }
     }
 
     /// <summary>The user level from which the data object is valid (shown).</summary>
     public class UserLevelValidityAttribute : DataObjectDecoratorAttributeBase
     {
-        public UserLevelValidityAttribute(int level) { Level = level; }
-        public int Level { get; }
+        public UserLevelValidityAttribute(int level) { }
     }
 
     /// <summary>The user level from which the data object may be changed.</summary>
     public class UserLevelHandlingAttribute : DataObjectDecoratorAttributeBase
     {
-        public UserLevelHandlingAttribute(int level) { Level = level; }
-        public int Level { get; }
+        public UserLevelHandlingAttribute(int level) { }
     }
 
     public class ConstantEDDEditDisplayFormatAttribute : DataObjectDecoratorAttributeBase
     {
-        public ConstantEDDEditDisplayFormatAttribute(string format) { Format = format; }
-        public string Format { get; }
+        public ConstantEDDEditDisplayFormatAttribute(string format) { }
     }
 
     public class EDDStringSizeAttribute : DataObjectDecoratorAttributeBase
     {
-        public EDDStringSizeAttribute(int size) { Size = size; }
-        public int Size { get; }
+        public EDDStringSizeAttribute(int size) { }
     }
 
     public class ConstantEDDVariableClassAttribute : DataObjectDecoratorAttributeBase
     {
-        public ConstantEDDVariableClassAttribute(VariableClass variableClass) { Class = variableClass; }
-        public VariableClass Class { get; }
+        public ConstantEDDVariableClassAttribute(VariableClass variableClass) { }
     }
 
     public class ConstantEDDVariableStyleAttribute : DataObjectDecoratorAttributeBase
     {
-        public ConstantEDDVariableStyleAttribute(string style) { Style = style; }
-        public string Style { get; }
+        public ConstantEDDVariableStyleAttribute(string style) { }
     }
 
     /// <summary>
@@ -361,15 +346,13 @@ namespace CoDIA.Extension.Frameworks.EDDDataObjects.Attributes
 
     public class ConstantEDDMenuStyleAttribute : DataObjectDecoratorAttributeBase
     {
-        public ConstantEDDMenuStyleAttribute(string style) { Style = style; }
-        public ConstantEDDMenuStyleAttribute(EnumMenuStyle style) : this(style.ToString()) { }
-        public string Style { get; }
+        public ConstantEDDMenuStyleAttribute(string style) { }
+        public ConstantEDDMenuStyleAttribute(EnumMenuStyle style) { }
     }
 
     public class ConstantEDDMenuAccessAttribute : DataObjectDecoratorAttributeBase
     {
-        public ConstantEDDMenuAccessAttribute(EnumMenuMethodAccess access) { Access = access; }
-        public EnumMenuMethodAccess Access { get; }
+        public ConstantEDDMenuAccessAttribute(EnumMenuMethodAccess access) { }
     }
 
     /// <summary>The provider of a menu's items.</summary>
@@ -396,11 +379,6 @@ namespace CoDIA.Extension.Frameworks.EDDDataObjects.Attributes
     {
         public ConstantEDDImagePathAttribute(string resourceSet, string path)
         {
-            ResourceSet = resourceSet;
-            Path = path;
         }
-
-        public string ResourceSet { get; }
-        public string Path { get; }
     }
 }

@@ -36,44 +36,31 @@ namespace CoDIA.Extension.Frameworks.DataObjects.Attributes
     {
         public DDLAttribute(int manufacturer, int deviceType, int deviceRevision, int ddRevision)
         {
-            Manufacturer = manufacturer;
-            DeviceType = deviceType;
-            DeviceRevision = deviceRevision;
-            DDRevision = ddRevision;
         }
-
-        public int Manufacturer { get; }
-        public int DeviceType { get; }
-        public int DeviceRevision { get; }
-        public int DDRevision { get; }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
     public class DeviceClassAttribute : Attribute
     {
-        public DeviceClassAttribute(int deviceClass) { DeviceClass = deviceClass; }
-        public int DeviceClass { get; }
+        public DeviceClassAttribute(int deviceClass) { }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
     public class DeviceRevisionAttribute : Attribute
     {
-        public DeviceRevisionAttribute(int revision) { Revision = revision; }
-        public int Revision { get; }
+        public DeviceRevisionAttribute(int revision) { }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
     public class SoftwareRevisionAttribute : Attribute
     {
-        public SoftwareRevisionAttribute(int revision) { Revision = revision; }
-        public int Revision { get; }
+        public SoftwareRevisionAttribute(int revision) { }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
     public class DeviceDescriptionAttribute : Attribute
     {
-        public DeviceDescriptionAttribute(string file) { File = file; }
-        public string File { get; }
+        public DeviceDescriptionAttribute(string file) { }
     }
 
     /// <summary>Where the host looks up a name for a device identity, and which details it takes.</summary>
@@ -86,14 +73,7 @@ namespace CoDIA.Extension.Frameworks.DataObjects.Attributes
 
         protected DeviceTableAttribute(string table, DetailType detail, string version)
         {
-            Table = table;
-            Detail = detail;
-            Version = version;
         }
-
-        public string Table { get; }
-        public DetailType Detail { get; }
-        public string Version { get; }
     }
 
     [AttributeUsage(AttributeTargets.Class)]

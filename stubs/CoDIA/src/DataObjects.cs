@@ -14,8 +14,6 @@ namespace CoDIA.Extension.Interfaces.Frameworks.DataObjects.Framework
     public interface IPublishingReasons
     {
         bool ValueChanged { get; }
-        bool AttributeChanged { get; }
-        bool ToBeReadChanged { get; }
     }
 
     public interface IDataObjectBase
@@ -39,12 +37,9 @@ namespace CoDIA.Extension.Frameworks.DataObjects.Framework
     public class PublishingReasons : IPublishingReasons
     {
         public static readonly PublishingReasons ValueChange = new PublishingReasons { ValueChanged = true };
-        public static readonly PublishingReasons AttributeChange = new PublishingReasons { AttributeChanged = true };
-        public static readonly PublishingReasons CreateToBeRead = new PublishingReasons { ToBeReadChanged = true };
+        public static readonly PublishingReasons CreateToBeRead = new PublishingReasons();
 
         public bool ValueChanged { get; private set; }
-        public bool AttributeChanged { get; private set; }
-        public bool ToBeReadChanged { get; private set; }
     }
 
     /// <summary>The decorator attributes that describe a data object; the data object reads them when it is built.</summary>
@@ -138,7 +133,6 @@ namespace CoDIA.Extension.Frameworks.DataObjects.Framework
         protected DataObjectBase(AttributesProvider attributesProvider)
         {
             Attributes = attributesProvider == null ? new DataObjectDecoratorAttributeBase[0] : attributesProvider.GetAttributes();
-            IsDeviceReadable = true;
             IsDeviceWritable = true;
             IsVisible = true;
             IsValid = true;
@@ -156,28 +150,7 @@ namespace CoDIA.Extension.Frameworks.DataObjects.Framework
             var readWrite = attribute as CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.DeviceReadableWritableAttribute;
             if (readWrite != null)
             {
-                IsDeviceReadable = readWrite.Readable;
                 IsDeviceWritable = readWrite.Writable;
-            }
-            var label = attribute as CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantLabelAttribute;
-            if (label != null)
-            {
-                Label = label.Text;
-            }
-            var help = attribute as CoDIA.Extension.Frameworks.DataObjects.Attributes.ConstantHelpAttribute;
-            if (help != null)
-            {
-                Help = help.Text;
-            }
-            var validity = attribute as CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelValidityAttribute;
-            if (validity != null)
-            {
-                ValidityUserLevel = validity.Level;
-            }
-            var handling = attribute as CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.UserLevelHandlingAttribute;
-            if (handling != null)
-            {
-                HandlingUserLevel = handling.Level;
             }
             var constraint = attribute as CoDIA.Extension.Frameworks.EDDDataObjects.Attributes.ConstraintAttribute;
             if (constraint != null)
@@ -213,16 +186,6 @@ namespace CoDIA.Extension.Frameworks.DataObjects.Framework
             }
         }
 
-        public CoDIA.Infrastructure.Localization.LocalizedString Label { get; set; }
-
-        public CoDIA.Infrastructure.Localization.LocalizedString Help { get; set; }
-
-        /// <summary>The user level from which the object is shown.</summary>
-        public int ValidityUserLevel { get; set; }
-
-        /// <summary>The user level from which the object may be changed.</summary>
-        public int HandlingUserLevel { get; set; }
-
         public CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.CDI.Attributes.CommunicationConfigCDIAttributeBase ReadAddress { get; set; }
 
         public CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.CDI.Attributes.CommunicationConfigCDIAttributeBase WriteAddress { get; set; }
@@ -248,8 +211,6 @@ namespace CoDIA.Extension.Frameworks.DataObjects.Framework
         public bool Decorating { get; set; }
 
         public bool ToBeRead { get; set; }
-
-        public bool IsDeviceReadable { get; set; }
 
         public bool IsDeviceWritable { get; set; }
 

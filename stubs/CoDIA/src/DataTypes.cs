@@ -13,20 +13,7 @@ namespace CoDIA.Extension.EDDDataTypes.EDDDataTypes
     {
         public Font(bool bold, bool italic = false, bool underline = false, double size = 100, Color foreground = default(Color), Color background = default(Color))
         {
-            Bold = bold;
-            Italic = italic;
-            Underline = underline;
-            Size = size;
-            Foreground = foreground;
-            Background = background;
         }
-
-        public bool Bold { get; }
-        public bool Italic { get; }
-        public bool Underline { get; }
-        public double Size { get; }
-        public Color Foreground { get; }
-        public Color Background { get; }
     }
 }
 
@@ -46,7 +33,6 @@ namespace CoDIA.Extension.EDDDataTypes.ListItem
         int Index { get; }
         uint Value { get; }
         bool IsValid { get; set; }
-        LocalizedString Label { get; }
         string Description { get; }
     }
 
@@ -61,7 +47,6 @@ namespace CoDIA.Extension.EDDDataTypes.ListItem
         public EnumListItem(int index, uint value, LocalizedString label, LocalizedString help)
             : this(index, true, value, label)
         {
-            Help = help;
         }
 
         public EnumListItem(int index, bool isValid, uint value, LocalizedString label)
@@ -76,7 +61,6 @@ namespace CoDIA.Extension.EDDDataTypes.ListItem
         public uint Value { get; }
         public bool IsValid { get; set; }
         public LocalizedString Label { get; }
-        public LocalizedString Help { get; }
 
         /// <summary>The text of the item, as a unit or a list entry shows it.</summary>
         public string Description => Label == null ? Value.ToString() : Label.ToString();
@@ -141,12 +125,7 @@ namespace CoDIA.Extension.EDDDataTypes.ListItem
         public MethodMenuListItem(string method, int width, int height)
             : base(method)
         {
-            Width = width;
-            Height = height;
         }
-
-        public int Width { get; }
-        public int Height { get; }
     }
 
     /// <summary>A line of text in a menu, with the parameters it tells about.</summary>
@@ -155,17 +134,8 @@ namespace CoDIA.Extension.EDDDataTypes.ListItem
         public StringMenuListItem(DomainSpecificDataTypes.Access access, LocalizedString text, EDDDataTypes.Font font, bool isValid, params string[] parameters)
             : base(text == null ? string.Empty : text.ToString())
         {
-            Access = access;
-            Text = text;
-            Font = font;
             IsValid = isValid;
-            Parameters = parameters ?? new string[0];
         }
-
-        public DomainSpecificDataTypes.Access Access { get; }
-        public LocalizedString Text { get; }
-        public EDDDataTypes.Font Font { get; }
-        public string[] Parameters { get; }
     }
 }
 

@@ -9,6 +9,7 @@ using System.Reflection;
 using CoDIA.BasicDataTypes;
 using CoDIA.Extension.EDDDataTypes.ListItem;
 using CoDIA.Extension.Frameworks.DataObjects;
+using CoDIA.Extension.Frameworks.DataObjects.Attributes;
 using CoDIA.Extension.Frameworks.DataObjects.Framework;
 using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.CDI.Attributes;
 using CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
@@ -26,7 +27,9 @@ namespace CoDIA.Host
     /// A plain temperature transmitter: it keeps a value per CDI address (slot, index, subindex),
     /// answers reads and writes, and steps its upload/download status the way the operation
     /// codes written to it ask: a download starts only when none is active and the device is not
-    /// locked, and ends in success unless one of its writes failed.
+    /// locked, and ends in success unless one of its writes failed. An access code logs in as
+    /// Maintenance when it matches the defined write-protection code, else as Operator; with no
+    /// code defined everyone is Maintenance.
     /// </summary>
     public class Transmitter
     {
@@ -122,7 +125,10 @@ namespace CoDIA.Host
             {
                 ushort code = Convert.ToUInt16(Get("STD_DefineDeviceWriteProtection_1"));
                 Set("STD_DeviceWriteProtectionCode_1", code);
-                Set("STD_UserLevel_1", code == 0 || Convert.ToUInt16(Get("STD_AccessCode_1")) == code ? Maintenance : Operator);
+                if (code == 0 || cell == AddressOf("STD_AccessCode_1"))
+                {
+                    Set("STD_UserLevel_1", code == 0 || Convert.ToUInt16(Get("STD_AccessCode_1")) == code ? Maintenance : Operator);
+                }
             }
         }
 
@@ -241,6 +247,7 @@ namespace CoDIA.Host
         private readonly MethodsBase _methods;
         private readonly DataObjectTreeNode _offlineParameters;
         private readonly DataObjectTreeNode _onlineParameters;
+        private readonly DataObjectTreeNode _online;
         private readonly DataObjectTreeNode _lists;
         private readonly UploadDownloadPort _port;
 
@@ -250,6 +257,7 @@ namespace CoDIA.Host
             _methods = methods;
             _offlineParameters = (DataObjectTreeNode)offline.FindDataObject("Parameters");
             _onlineParameters = (DataObjectTreeNode)online.FindDataObject("Parameters");
+            _online = online;
             _lists = lists;
             Device = device;
             Messaging = new HostMessagingServer();
@@ -259,14 +267,23 @@ namespace CoDIA.Host
             methods.DataAccessServerOnline = new OnlineDataAccessServer(host, online, device);
             methods.MainPort = _port;
             methods.WaitLimitMilliseconds = 0;
+            foreach (var parameter in _onlineParameters.Children.Select(c => c.Value).Where(p => p.WriteAddress != null))
+            {
+                parameter.AddListeningSubscriber(new DeviceWrite(this, parameter));
+            }
         }
 
         public Transmitter Device { get; }
 
         public HostMessagingServer Messaging { get; }
 
+        /// <summary>Reads the device's values into the online dataset, then runs the model's sequence.</summary>
         public CoDIAException GoOnline()
         {
+            foreach (var parameter in _onlineParameters.Children.Select(c => c.Value).Where(p => p.ReadAddress != null))
+            {
+                parameter.SetFromDevice(Device.Read(Transmitter.Key(parameter.ReadAddress)));
+            }
             return Run("Sequence_AfterGoingOnline", _port);
         }
 
@@ -275,7 +292,10 @@ namespace CoDIA.Host
             return Run("Sequence_BeforeGoingOffline", _port);
         }
 
-        /// <summary>Reads every valid item of the upload list from the device into the offline dataset.</summary>
+        /// <summary>
+        /// Reads every valid item of the online session's upload list, which follows what the
+        /// device holds, from the device into the offline dataset.
+        /// </summary>
         public CoDIAException Upload(string listMenu)
         {
             DependencyAndRuleHelper.UpOrDownloadActive = true;
@@ -285,7 +305,7 @@ namespace CoDIA.Host
                 bool successful = result.IsSuccess();
                 if (successful)
                 {
-                    foreach (var name in Items(listMenu))
+                    foreach (var name in Items(_online, listMenu))
                     {
                         var online = _onlineParameters.FindDataObject(name);
                         if (online?.ReadAddress != null)
@@ -303,7 +323,7 @@ namespace CoDIA.Host
             }
         }
 
-        /// <summary>Writes every valid, writable item of the download list from the offline dataset to the device.</summary>
+        /// <summary>Writes every valid, writable item of the offline session's download list from the offline dataset to the device.</summary>
         public CoDIAException Download(string listMenu)
         {
             DependencyAndRuleHelper.UpOrDownloadActive = true;
@@ -315,7 +335,7 @@ namespace CoDIA.Host
                 {
                     try
                     {
-                        foreach (var name in Items(listMenu))
+                        foreach (var name in Items(_lists, listMenu))
                         {
                             var offline = _offlineParameters.FindDataObject(name);
                             if (offline?.WriteAddress != null)
@@ -340,14 +360,14 @@ namespace CoDIA.Host
         }
 
         /// <summary>The parameters a list menu names, sub-menus included, in order; invalid items are left out.</summary>
-        private IEnumerable<string> Items(string menuName)
+        private static IEnumerable<string> Items(DataObjectTreeNode lists, string menuName)
         {
-            var menu = _lists.FindDataObject(menuName) as EDDMenuDataObject;
+            var menu = lists.FindDataObject(menuName) as EDDMenuDataObject;
             foreach (var item in menu.Items.Where(i => i.IsValid))
             {
                 if (item is MenuMenuListItem)
                 {
-                    foreach (var inner in Items(item.Reference))
+                    foreach (var inner in Items(lists, item.Reference))
                     {
                         yield return inner;
                     }
@@ -359,13 +379,49 @@ namespace CoDIA.Host
             }
         }
 
+        /// <summary>
+        /// Writes a value of the online dataset that differs from the device's to the device, then
+        /// reads again what the parameter's RefreshParametersAttribute names.
+        /// </summary>
+        private void WriteThrough(DataObjectBase parameter)
+        {
+            var address = Transmitter.Key(parameter.WriteAddress);
+            if (Convert.ToString(Device.Read(address)) == Convert.ToString(parameter.RawValue))
+            {
+                return;
+            }
+            Device.Write(address, parameter.RawValue);
+            foreach (var name in parameter.GetAttribute<RefreshParametersAttribute>()?.Parameters ?? new string[0])
+            {
+                var refreshed = _onlineParameters.FindDataObject(name);
+                refreshed.SetFromDevice(Device.Read(Transmitter.Key(refreshed.ReadAddress)));
+            }
+        }
+
+        /// <summary>Hands each change of an online parameter, by the model or the host, to the device.</summary>
+        private class DeviceWrite : DependencyBase
+        {
+            private readonly DeviceConnection _connection;
+
+            public DeviceWrite(DeviceConnection connection, DataObjectBase parameter)
+            {
+                _connection = connection;
+                DataObject = parameter;
+            }
+
+            public override void DoCalculate(CalcInfo calcInfo)
+            {
+                _connection.WriteThrough(DataObject);
+            }
+        }
+
         /// <summary>Starts a sequence of the model's methods by its name, as the host finds it, and gives its result.</summary>
         private CoDIAException Run(string sequence, params object[] arguments)
         {
             var context = new SequenceContext();
             _methods.GetType().GetMethod(sequence, BindingFlags.Public | BindingFlags.Instance)
                 .Invoke(_methods, new object[] { context }.Concat(arguments).ToArray());
-            return context.SequenceResult ?? CoDIAException.Success;
+            return context.SequenceResult ?? context.ExecutionResult.Result.Exception;
         }
     }
 }

@@ -7,12 +7,13 @@ using System.Linq;
 using System.Reflection;
 using CoDIA.Extension.Frameworks.DataObjects;
 using CoDIA.Extension.Frameworks.DataObjects.Framework;
+using CoDIA.Extension.Frameworks.DataObjects.ProtocolSpecific.CDI;
 using CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies;
 using CoDIA.Extension.Frameworks.EDDDataObjects.DataObjects.RulesAndDependencies;
 
 namespace CoDIA.Host
 {
-    /// <summary>The host's own objects: the logged-in user and the state of the dataset.</summary>
+    /// <summary>The host's own objects that a dataset sees under "^": the logged-in user and the state of that dataset.</summary>
     public class HostObjects : DataObjectContainerBase
     {
         public UserInformationNode UserInformation = new UserInformationNode();
@@ -43,10 +44,11 @@ namespace CoDIA.Host
     {
         private readonly List<DependencyBase> _dependencies = new List<DependencyBase>();
         private readonly Dictionary<DataObjectBase, List<EDDMethodDependency>> _methods = new Dictionary<DataObjectBase, List<EDDMethodDependency>>();
+        private readonly Dictionary<DataObjectTreeNode, HostObjects> _states = new Dictionary<DataObjectTreeNode, HostObjects>();
+        private readonly HostObjects.UserInformationNode _user = new HostObjects.UserInformationNode();
 
         public DeviceModelHost()
         {
-            Attach(Host, null, "^");
             CoDIA.Infrastructure.Logging.Log.Written += (level, sender, message) =>
             {
                 if (level == "ERROR")
@@ -56,8 +58,6 @@ namespace CoDIA.Host
             };
         }
 
-        public HostObjects Host { get; } = new HostObjects();
-
         /// <summary>What the host noticed: rules it could not bind or run.</summary>
         public List<string> Messages { get; } = new List<string>();
 
@@ -66,12 +66,25 @@ namespace CoDIA.Host
         /// <summary>
         /// Names and links every data object of the tree, fills container members left empty,
         /// binds the rules named by DependencyAttribute and MergeIn, and runs the attribute rules
-        /// once. "Parameters." names reach the Parameters container of the tree, or the one given.
+        /// once. "Parameters." names reach the Parameters container of the tree, or the dataset's
+        /// one given, which then also stands in the tree's own Parameters member.
         /// </summary>
         public void Build(DataObjectTreeNode root, DataObjectTreeNode parameters = null)
         {
+            var member = root.GetType().GetField("Parameters");
+            if (parameters != null && member != null && member.FieldType.IsInstanceOfType(parameters))
+            {
+                member.SetValue(root, parameters);
+            }
             Attach(root, null, root.GetType().Name);
             parameters = parameters ?? root.FindDataObject("Parameters") as DataObjectTreeNode ?? root;
+            if (!_states.ContainsKey(parameters))
+            {
+                var state = new HostObjects { UserInformation = _user };
+                state.DatasetState.IsOfflineDataset.Value = !(root is IOnlineNode);
+                Attach(state, null, "^");
+                _states[parameters] = state;
+            }
             var bound = new List<DependencyBase>();
             foreach (var node in Walk(root))
             {
@@ -92,6 +105,12 @@ namespace CoDIA.Host
             _dependencies.AddRange(bound);
         }
 
+        /// <summary>The host's objects of the dataset whose parameters these are.</summary>
+        public HostObjects StateOf(DataObjectTreeNode parameters)
+        {
+            return _states[parameters];
+        }
+
         /// <summary>Finds a data object by a name as the rules give it: "Parameters.X", "^.X.Y" or a field path.</summary>
         public DataObjectBase Find(DataObjectTreeNode container, DataObjectTreeNode parameters, string path)
         {
@@ -100,7 +119,7 @@ namespace CoDIA.Host
             int start = 1;
             if (parts[0] == "^")
             {
-                current = Host;
+                current = StateOf(parameters);
             }
             else if (parts[0] == "Parameters" && parameters != null && container.FindDataObject("Parameters") == null)
             {
@@ -152,6 +171,10 @@ namespace CoDIA.Host
                     continue;
                 }
                 var childNode = child as DataObjectTreeNode;
+                if (childNode != null && childNode.Parent != null && childNode.Parent != node)
+                {
+                    continue;
+                }
                 if (childNode != null)
                 {
                     Attach(childNode, node, field.Name);
@@ -167,7 +190,7 @@ namespace CoDIA.Host
         private static IEnumerable<DataObjectTreeNode> Walk(DataObjectTreeNode node)
         {
             yield return node;
-            foreach (var child in node.Children.Select(c => c.Value).OfType<DataObjectTreeNode>())
+            foreach (var child in node.Children.Select(c => c.Value).OfType<DataObjectTreeNode>().Where(c => c.Parent == node))
             {
                 foreach (var inner in Walk(child))
                 {

@@ -13,19 +13,11 @@ namespace CoDIA.Infrastructure.Localization
     {
         public LocalizedString(string resourceSet, string key, string id, string defaultText, string description, params object[] arguments)
         {
-            ResourceSet = resourceSet;
-            Key = key;
-            Id = id;
             DefaultText = defaultText;
-            Description = description;
             Arguments = arguments ?? new object[0];
         }
 
-        public string ResourceSet { get; }
-        public string Key { get; }
-        public string Id { get; }
         public string DefaultText { get; }
-        public string Description { get; }
         public object[] Arguments { get; }
 
         public override string ToString()
@@ -50,7 +42,6 @@ namespace CoDIA.Infrastructure.Logging
 
         public static void Debug(object sender, string message, params object[] details) { Write("DEBUG", sender, message, details); }
         public static void Info(object sender, string message, params object[] details) { Write("INFO", sender, message, details); }
-        public static void Warning(object sender, string message, params object[] details) { Write("WARNING", sender, message, details); }
         public static void Error(object sender, string message, params object[] details) { Write("ERROR", sender, message, details); }
 
         private static void Write(string level, object sender, string message, object[] details)

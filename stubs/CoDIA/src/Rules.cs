@@ -55,7 +55,7 @@ namespace CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies
         /// <summary>Runs the rule once; a change it makes to its own arguments does not run it again meanwhile.</summary>
         public CalcInfo Calculate()
         {
-            var calcInfo = new CalcInfo(this);
+            var calcInfo = new CalcInfo();
             if (_calculating)
             {
                 return calcInfo;
@@ -137,36 +137,20 @@ namespace CoDIA.Extension.Frameworks.DataObjects.RulesAndDependencies
     /// <summary>What one calculation of a rule read and changed.</summary>
     public class CalcInfo
     {
-        private readonly List<object> _arguments = new List<object>();
-        private readonly List<KeyValuePair<object, string>> _attributes = new List<KeyValuePair<object, string>>();
-
-        public CalcInfo(DependencyBase dependency)
-        {
-            Dependency = dependency;
-            available = true;
-        }
-
-        public DependencyBase Dependency { get; }
-
         /// <summary>False once an argument the rule checked was missing.</summary>
-        public bool available;
-
-        public IEnumerable<object> CheckedArguments => _arguments;
-
-        public IEnumerable<KeyValuePair<object, string>> CheckedAttributes => _attributes;
+        public bool available = true;
 
         public void CheckArgument(object argument)
         {
-            _arguments.Add(argument);
             if (argument == null)
             {
                 available = false;
             }
         }
 
+        /// <summary>Tells the host which attribute a rule changed; this host shows the data objects as they are.</summary>
         public void CheckAttribute(object dataObject, string attribute)
         {
-            _attributes.Add(new KeyValuePair<object, string>(dataObject, attribute));
         }
 
         /// <summary>Whether the object belongs to a dataset connected to the device.</summary>

@@ -248,7 +248,8 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
             if (context.ExecutionState == SequenceContext.SequenceExecutionState.Finished)
             {
                 context.Dispose();
-                context.Parent?.Respond(new ResponseResult(context.SequenceResult, 0));
+                // A sequence that sets no result of its own ends with the answer to its last request.
+                context.Parent?.Respond(context.SequenceResult == null ? context.ExecutionResult.Result : new ResponseResult(context.SequenceResult, 0));
             }
         }
     }

@@ -521,6 +521,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 			new ConstantEDDMenuStyleAttribute(EnumMenuStyle.VARIABLE_GRID___TABLE_OUTPUT),
 			new ConstantEDDMenuAccessAttribute(EnumMenuMethodAccess.READ_ONLY),
 			new DynamicEDDMenuValueListAttribute( typeof( Online_UserManagement20_MenuItemsList ) ),
+			new DependencyAttribute(typeof(Online_UserManagement20_GlobalDep), new string[] {"Parameters.STD_UserLevel_1"}),
 			new ConstantLabelAttribute("DeviceModelResources", "UserManagement20_Menu", "b4c0cae0-c261-6e61-6765-6d656e743230", "User management", "no description available"),
 		};}
 

@@ -227,19 +227,25 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 	}
 
 	/// <summary>
-	/// The access code can only be entered online and while a write-protection code is defined.
+	/// The access code is the login: it stays enterable at every user level, Operator above all.
+	/// Offline it is the password that pre-download sends to unlock the device, so it is always
+	/// shown there; online it is shown while the device is locked or a write-protection code is
+	/// defined.
 	/// </summary>
 	public class STD_AccessCode_1_GlobalDep : AttributeDependency
 	{
 		public override void DoCalculate(CalcInfo calcInfo)
 		{
 			EDDU16DataObject writeProtectionCode = _arguments[0] as EDDU16DataObject;
+			EDDEnumerated16DataObject userLevel = _arguments[1] as EDDEnumerated16DataObject;
 			BooleanDataObject isOfflineDataset = _arguments[2] as BooleanDataObject;
 			calcInfo.CheckArgument(writeProtectionCode);
+			calcInfo.CheckArgument(userLevel);
 			calcInfo.CheckArgument(isOfflineDataset);
-			GlobalDepHelper.SetWriteProtection(calcInfo, DataObject, _arguments[1] as EDDEnumerated16DataObject);
-			GlobalDepHelper.SetVisibility(calcInfo, DataObject,
-				writeProtectionCode.Value != 0 && (isOfflineDataset == null || !isOfflineDataset.Value));
+			DataObject.IsDeviceWritable = true;
+			calcInfo.CheckAttribute(DataObject, "Handling");
+			GlobalDepHelper.SetVisibility(calcInfo, DataObject, isOfflineDataset.Value
+				|| writeProtectionCode.Value != 0 || userLevel.Value != GlobalDepHelper.MaintenanceUserLevel);
 		}
 	}
 
