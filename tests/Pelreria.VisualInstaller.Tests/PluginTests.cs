@@ -17,8 +17,9 @@ namespace Pelreria.VisualInstaller.Tests
 	public class LicenseValidatorPluginTests
 	{
 		/// <summary>
-		/// Loads the validator the way the licence page does: the assembly beside the setup UI and
-		/// the class that the configuration names, checked against ILicenseValidator.
+		/// Loads the validator the way the licence page does: the assembly beside the setup UI in
+		/// the bundle's folder and the class that the configuration names, checked against
+		/// ILicenseValidator.
 		/// </summary>
 		[Fact]
 		public void TheConfiguredValidatorChecksKeys()
@@ -27,8 +28,10 @@ namespace Pelreria.VisualInstaller.Tests
 			var page = configuration.UI.Pages.LicenseValidation;
 			Assert.True(page.UpperCase);
 
-			var path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, page.LicenseAssembly);
-			var type = Assembly.LoadFrom(path).GetType(page.LicenseClassWithNamespace);
+			var setupUi = Path.Combine(ShippedFiles.SetupUiFolder, "Pelreria.VisualInstaller.dll");
+			Assert.True(File.Exists(setupUi));
+			var path = Path.Combine(Path.GetDirectoryName(setupUi), page.LicenseAssembly);
+			var type = Assembly.LoadFile(path).GetType(page.LicenseClassWithNamespace);
 			Assert.True(typeof(ILicenseValidator).IsAssignableFrom(type));
 			var validator = (ILicenseValidator)Activator.CreateInstance(type);
 
@@ -41,6 +44,19 @@ namespace Pelreria.VisualInstaller.Tests
 
 	public class SystemValidationPluginTests
 	{
+		/// <summary>
+		/// The page composes its validations from the plug-ins in the bundle's folder (MEF cannot
+		/// read them under Mono, where their WPF types do not load).
+		/// </summary>
+		[Fact]
+		public void TheBundlesFolderHoldsTheValidationPlugins()
+		{
+			foreach (var plugin in new[] { "Pelreria.VisualInstaller.SystemValidation.dll", "Pelreria.DummySystemValidation.dll" })
+			{
+				Assert.True(File.Exists(Path.Combine(ShippedFiles.SetupUiFolder, plugin)), plugin);
+			}
+		}
+
 		[Fact]
 		public void TheDummyItemRunsToOk()
 		{

@@ -20,6 +20,9 @@ namespace Pelreria.VisualInstaller.Tests
 			return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name);
 		}
 
+		/// <summary>The setup UI's own output folder, the bundle's folder, where the build puts the plug-ins.</summary>
+		public static string SetupUiFolder => typeof(ShippedFiles).Assembly.GetCustomAttributes<AssemblyMetadataAttribute>().Single(a => a.Key == "SetupUiFolder").Value;
+
 		public static EvnonexWixBootstrapper Configuration()
 		{
 			using (var reader = XmlReader.Create(PathOf("Configuration.xml")))

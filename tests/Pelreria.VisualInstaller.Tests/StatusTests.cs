@@ -44,6 +44,22 @@ namespace Pelreria.VisualInstaller.Tests
 		}
 
 		[Fact]
+		public void TheMetricsUploadPostsTheStatusWithItsFeatures()
+		{
+			var package = NewPackage("Server");
+			package.MsiFeatureStates.Add(new MsiFeatureState("Docs", "Documentation", "", 10, FeatureState.Local));
+			using (var service = new UpdateServer("1.0"))
+			{
+				var answer = UploadInstallMetrics.Send(service.Url, WithPackages(package), "secret");
+
+				Assert.StartsWith("200", answer);
+				Assert.Equal("secret", service.Secret);
+				Assert.Contains("\"FeatureId\":\"Docs\"", service.Received);
+				Assert.Contains("\"PackageId\":\"Server\"", service.Received);
+			}
+		}
+
+		[Fact]
 		public void TheFinalResultIsTheWorstPackageResultAndKeepsARestart()
 		{
 			var first = NewPackage("First");

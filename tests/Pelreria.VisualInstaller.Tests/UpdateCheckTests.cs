@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Pelreria.VisualInstaller.Tests
 {
-	/// <summary>Serves one update.xml on a loopback port.</summary>
+	/// <summary>Serves one update.xml on a loopback port and keeps what the last request sent.</summary>
 	internal sealed class UpdateServer : IDisposable
 	{
 		private readonly HttpListener _listener = new HttpListener();
@@ -37,6 +37,8 @@ namespace Pelreria.VisualInstaller.Tests
 					try
 					{
 						var context = _listener.GetContext();
+						Secret = context.Request.Headers["AppSecret"];
+						Received = new System.IO.StreamReader(context.Request.InputStream).ReadToEnd();
 						context.Response.OutputStream.Write(body, 0, body.Length);
 						context.Response.Close();
 					}
@@ -49,6 +51,10 @@ namespace Pelreria.VisualInstaller.Tests
 		}
 
 		public string Url { get; private set; }
+
+		public string Secret { get; private set; }
+
+		public string Received { get; private set; }
 
 		public void Dispose()
 		{

@@ -228,19 +228,11 @@ namespace Pelreria.VisualInstaller.Pages
             // Throws NullReferenceException at the last page, because NextPage is null.
             if (this.NextPage.PageName == "Progress")
             {
-                if ((_mainWindowViewModel.Model.Bootstrapper.Command.Display == Microsoft.Tools.WindowsInstallerXml.Bootstrapper.Display.None) ||
-                    (_mainWindowViewModel.Model.Bootstrapper.Command.Display == Microsoft.Tools.WindowsInstallerXml.Bootstrapper.Display.Embedded) ||
-                    (_mainWindowViewModel.Model.Bootstrapper.Command.Display == Microsoft.Tools.WindowsInstallerXml.Bootstrapper.Display.Passive))
-                {
-                    // Without a UI there is no user to start the plan, so it is planned here. In
-                    // full UI the plan-complete event moves to Progress.
-                    _mainWindowViewModel.InstallationMode = LittleHelpers.GetInstallModeForBurnActionPassiveAndSilentMode(_mainWindowViewModel.StatusInfo.BurnAction);
-                    _mainWindowViewModel.PlanAction(_mainWindowViewModel.StatusInfo.BurnAction);                    
-                }
-                else
-                {
-                    _mainWindowViewModel.Model.Logger.Log("PageStateMachine: Next page is progress -> do nothing, because plan complete event changes page.");
-                }
+                // Reached when the pages before Progress skipped themselves (in full UI, Next on a
+                // shown page plans from the page), so no user starts the plan: it is planned here
+                // for the current Burn action, and the plan-complete event moves to Progress.
+                _mainWindowViewModel.InstallationMode = LittleHelpers.GetInstallModeForBurnActionPassiveAndSilentMode(_mainWindowViewModel.StatusInfo.BurnAction);
+                _mainWindowViewModel.PlanAction(_mainWindowViewModel.StatusInfo.BurnAction);                    
                 
                 return;
             }

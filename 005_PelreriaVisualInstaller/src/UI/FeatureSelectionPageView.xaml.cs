@@ -1,4 +1,5 @@
 using System.ComponentModel.Composition;
+using Microsoft.Tools.WindowsInstallerXml.Bootstrapper;
 
 namespace Pelreria.VisualInstaller.UI
 {
@@ -9,6 +10,17 @@ namespace Pelreria.VisualInstaller.UI
             : base("FeatureSelection", mainViewModel => new FeatureSelectionPageViewModel(mainViewModel))
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// The page's own rule, as PagesStateMachine.IsVisiblePageBeforeProgress states it: shown
+        /// only when the bundle has selectable features and the action installs or modifies.
+        /// </summary>
+        public override bool OnBeforeShowPage()
+        {
+            var main = ViewModel.MainWindowViewModel;
+            return main.IsFeatureSelectionEnabled
+                && (main.StatusInfo.BurnAction == LaunchAction.Install || main.StatusInfo.BurnAction == LaunchAction.Modify);
         }
     }
 }

@@ -2,14 +2,15 @@ using System;
 using System.IO;
 using System.Net;
 using System.Text;
-using System.Xml.Serialization;
+using System.Web.Script.Serialization;
 using Pelreria.VisualInstaller.Status;
 
 namespace Pelreria.VisualInstaller.Utilities
 {
     /// <summary>
-    /// Posts the installation status as XML to the metrics service and returns its answer. The
-    /// service address is the bundle string variable InstallMetricsUrl when the bundle defines it.
+    /// Posts the installation status as JSON to the metrics service and returns its answer. The
+    /// service address is the bundle string variable InstallMetricsUrl when the bundle defines it;
+    /// the default one is a placeholder.
     /// </summary>
     public static class UploadInstallMetrics
     {
@@ -21,17 +22,20 @@ namespace Pelreria.VisualInstaller.Utilities
             var variables = mainWindowViewModel.Model.Engine.StringVariables;
             string url = variables.Contains(MetricsUrlVariable) ? variables[MetricsUrlVariable] : DefaultMetricsUrl;
             mainWindowViewModel.Model.Logger.Log("Uploading install metrics to " + url);
+            return Send(url, statusInfo, appSecret);
+        }
 
-            byte[] body;
-            using (var stream = new MemoryStream())
-            {
-                new XmlSerializer(typeof(StatusInfo)).Serialize(stream, statusInfo);
-                body = stream.ToArray();
-            }
+        /// <summary>
+        /// Posts the status to the address. The status types have no parameterless constructors,
+        /// so they are written by their public properties as JSON.
+        /// </summary>
+        public static string Send(string url, StatusInfo statusInfo, string appSecret)
+        {
+            byte[] body = Encoding.UTF8.GetBytes(new JavaScriptSerializer { MaxJsonLength = int.MaxValue }.Serialize(statusInfo));
 
             var request = (HttpWebRequest)WebRequest.Create(url);
             request.Method = "POST";
-            request.ContentType = "application/xml";
+            request.ContentType = "application/json";
             request.Headers["AppSecret"] = appSecret ?? string.Empty;
             request.ContentLength = body.Length;
             using (Stream requestStream = request.GetRequestStream())
