@@ -14,9 +14,10 @@ namespace DeviceModelExample
 {
 	/// <summary>
 	/// Does the host's part for the device model: creates the dataset, the sessions and the menu
-	/// containers (each dataset with its own offline or online state), and takes the command line in its order: NAME=VALUE sets a parameter of the
-	/// offline dataset, device:NAME=VALUE one of the transmitter stand-in, and online, upload,
-	/// download and offline are the host's commands on the connected transmitter. It prints what
+	/// containers (each dataset with its own offline or online state), and takes the command line
+	/// in its order: NAME=VALUE sets a parameter of the offline dataset, device:NAME=VALUE one of
+	/// the transmitter stand-in, and online, upload, download and offline are the host's commands
+	/// on the connected transmitter. It prints what
 	/// the model's rules changed, the sequence results, messages and values moved, and the menu trees.
 	/// Usage: DeviceModelExample.exe [NAME=VALUE | device:NAME=VALUE | online | upload | download | offline ...]
 	/// </summary>
