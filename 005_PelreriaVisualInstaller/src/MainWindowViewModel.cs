@@ -281,6 +281,12 @@ namespace Pelreria.VisualInstaller
             get { return _isFeatureSelectionEnabled; }
         }
 
+        /// <summary>The Features page shows only when feature selection is enabled and the action installs or modifies.</summary>
+        public bool IsFeatureSelectionPageShown
+        {
+            get { return IsFeatureSelectionEnabled && (StatusInfo.BurnAction == LaunchAction.Install || StatusInfo.BurnAction == LaunchAction.Modify); }
+        }
+
         /// <summary>
         /// Close command.
         /// </summary>

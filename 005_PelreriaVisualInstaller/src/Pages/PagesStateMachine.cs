@@ -292,7 +292,7 @@ namespace Pelreria.VisualInstaller.Pages
                 // side effects.
                 if (currentNode.Value.PageName == "FeatureSelection")
                 {
-                    if (_mainWindowViewModel.IsFeatureSelectionEnabled && (_mainWindowViewModel.StatusInfo.BurnAction == Microsoft.Tools.WindowsInstallerXml.Bootstrapper.LaunchAction.Install || _mainWindowViewModel.StatusInfo.BurnAction == Microsoft.Tools.WindowsInstallerXml.Bootstrapper.LaunchAction.Modify))
+                    if (_mainWindowViewModel.IsFeatureSelectionPageShown)
                     {
                         isVisibleBeforeProgress = true;
                         break;

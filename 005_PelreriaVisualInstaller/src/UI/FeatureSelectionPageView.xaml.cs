@@ -1,5 +1,4 @@
 using System.ComponentModel.Composition;
-using Microsoft.Tools.WindowsInstallerXml.Bootstrapper;
 
 namespace Pelreria.VisualInstaller.UI
 {
@@ -12,15 +11,10 @@ namespace Pelreria.VisualInstaller.UI
             InitializeComponent();
         }
 
-        /// <summary>
-        /// The page's own rule, as PagesStateMachine.IsVisiblePageBeforeProgress states it: shown
-        /// only when the bundle has selectable features and the action installs or modifies.
-        /// </summary>
+        /// <summary>The page's own rule, the one PagesStateMachine.IsVisiblePageBeforeProgress applies to it.</summary>
         public override bool OnBeforeShowPage()
         {
-            var main = ViewModel.MainWindowViewModel;
-            return main.IsFeatureSelectionEnabled
-                && (main.StatusInfo.BurnAction == LaunchAction.Install || main.StatusInfo.BurnAction == LaunchAction.Modify);
+            return ViewModel.MainWindowViewModel.IsFeatureSelectionPageShown;
         }
     }
 }

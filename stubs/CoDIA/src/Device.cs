@@ -97,6 +97,12 @@ namespace CoDIA.Host
             _values[_addresses[parameter]] = value;
         }
 
+        /// <summary>The device's value at the parameter's read address.</summary>
+        public object Read(DataObjectBase parameter)
+        {
+            return Read(Key(parameter.ReadAddress));
+        }
+
         public object Read(string address)
         {
             var cell = Cell(address);
@@ -181,7 +187,7 @@ namespace CoDIA.Host
                 foreach (var reference in references)
                 {
                     var parameter = Find(reference.Reference);
-                    parameter.SetFromDevice(_device.Read(Transmitter.Key(parameter.ReadAddress)));
+                    parameter.SetFromDevice(_device.Read(parameter));
                 }
             });
         }
@@ -282,7 +288,7 @@ namespace CoDIA.Host
         {
             foreach (var parameter in _onlineParameters.Children.Select(c => c.Value).Where(p => p.ReadAddress != null))
             {
-                parameter.SetFromDevice(Device.Read(Transmitter.Key(parameter.ReadAddress)));
+                parameter.SetFromDevice(Device.Read(parameter));
             }
             return Run("Sequence_AfterGoingOnline", _port);
         }
@@ -310,7 +316,7 @@ namespace CoDIA.Host
                         var online = _onlineParameters.FindDataObject(name);
                         if (online?.ReadAddress != null)
                         {
-                            _offlineParameters.FindDataObject(name).SetFromDevice(Device.Read(Transmitter.Key(online.ReadAddress)));
+                            _offlineParameters.FindDataObject(name).SetFromDevice(Device.Read(online));
                         }
                     }
                 }
@@ -394,7 +400,7 @@ namespace CoDIA.Host
             foreach (var name in parameter.GetAttribute<RefreshParametersAttribute>()?.Parameters ?? new string[0])
             {
                 var refreshed = _onlineParameters.FindDataObject(name);
-                refreshed.SetFromDevice(Device.Read(Transmitter.Key(refreshed.ReadAddress)));
+                refreshed.SetFromDevice(Device.Read(refreshed));
             }
         }
 
@@ -421,7 +427,7 @@ namespace CoDIA.Host
             var context = new SequenceContext();
             _methods.GetType().GetMethod(sequence, BindingFlags.Public | BindingFlags.Instance)
                 .Invoke(_methods, new object[] { context }.Concat(arguments).ToArray());
-            return context.SequenceResult ?? context.ExecutionResult.Result.Exception;
+            return context.Outcome.Exception;
         }
     }
 }

@@ -106,7 +106,7 @@ namespace CoDIA.Host
         }
 
         /// <summary>The host's objects of the dataset whose parameters these are.</summary>
-        public HostObjects StateOf(DataObjectTreeNode parameters)
+        private HostObjects StateOf(DataObjectTreeNode parameters)
         {
             return _states[parameters];
         }

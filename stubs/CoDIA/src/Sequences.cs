@@ -181,6 +181,9 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
 
         public CoDIAException SequenceResult { get; private set; }
 
+        /// <summary>How the sequence ended: its own result, or else the answer to its last request.</summary>
+        internal ResponseResult Outcome => SequenceResult == null ? ExecutionResult.Result : new ResponseResult(SequenceResult, 0);
+
         /// <summary>Requests name the context that waits for their answer.</summary>
         public SequenceContext RequestIdentifier => this;
 
@@ -248,8 +251,7 @@ namespace CoDIA.Infrastructure.AsynchronousExecution
             if (context.ExecutionState == SequenceContext.SequenceExecutionState.Finished)
             {
                 context.Dispose();
-                // A sequence that sets no result of its own ends with the answer to its last request.
-                context.Parent?.Respond(context.SequenceResult == null ? context.ExecutionResult.Result : new ResponseResult(context.SequenceResult, 0));
+                context.Parent?.Respond(context.Outcome);
             }
         }
     }
