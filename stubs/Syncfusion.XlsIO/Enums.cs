@@ -23,8 +23,6 @@ namespace Syncfusion.XlsIO
     public enum ExcelFindOptions
     {
         None = 0,
-        MatchCase = 1,
-        MatchEntireCellContent = 2,
     }
 
     [Flags]

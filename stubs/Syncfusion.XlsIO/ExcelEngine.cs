@@ -3,6 +3,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using Microsoft.VisualBasic.FileIO;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
@@ -58,33 +59,37 @@ namespace Syncfusion.XlsIO
         }
 
         /// <summary>
-        /// A text file as a one-sheet workbook: each line is a row, split at the separator; a field
-        /// that reads as a number becomes a number cell.
+        /// A text file as a one-sheet workbook: each line is a row, split at the separator except
+        /// inside a field in double quotes, which loses its quotes; a field that reads as a number
+        /// becomes a number cell.
         /// </summary>
         public IWorkbook OpenReadOnly(string path, string separator)
         {
             var book = new XSSFWorkbook();
             var sheet = book.CreateSheet(WorkbookUtil.CreateSafeSheetName(Path.GetFileNameWithoutExtension(path)));
-            var lines = File.ReadAllLines(path);
-            for (var r = 0; r < lines.Length; r++)
+            using (var parser = new TextFieldParser(path))
             {
-                var row = sheet.CreateRow(r);
-                var fields = lines[r].Split(new[] { separator }, StringSplitOptions.None);
-                for (var c = 0; c < fields.Length; c++)
+                parser.SetDelimiters(separator);
+                for (var r = 0; !parser.EndOfData; r++)
                 {
-                    var field = fields[c].Trim('"');
-                    double number;
-                    if (field.Length == 0)
+                    var row = sheet.CreateRow(r);
+                    var fields = parser.ReadFields();
+                    for (var c = 0; c < fields.Length; c++)
                     {
-                        continue;
-                    }
-                    if (double.TryParse(field, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
-                    {
-                        row.CreateCell(c).SetCellValue(number);
-                    }
-                    else
-                    {
-                        row.CreateCell(c).SetCellValue(field);
+                        var field = fields[c];
+                        double number;
+                        if (field.Length == 0)
+                        {
+                            continue;
+                        }
+                        if (double.TryParse(field, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
+                        {
+                            row.CreateCell(c).SetCellValue(number);
+                        }
+                        else
+                        {
+                            row.CreateCell(c).SetCellValue(field);
+                        }
                     }
                 }
             }

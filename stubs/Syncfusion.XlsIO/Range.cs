@@ -73,7 +73,7 @@ namespace Syncfusion.XlsIO
             set { Cell().SetCellValue(value); }
         }
 
-        /// <summary>Stores the date as a number; a cell without a date format gets a default one.</summary>
+        /// <summary>Stores the date as a number; a cell without a date format gets a default one in its style.</summary>
         public DateTime DateTime
         {
             set
@@ -82,14 +82,19 @@ namespace Syncfusion.XlsIO
                 cell.SetCellValue(value);
                 if (!DateUtil.IsADateFormat(cell.CellStyle.DataFormat, cell.CellStyle.GetDataFormatString()))
                 {
-                    cell.CellStyle = _sheet.Workbook.StyleFor(DefaultDateFormat);
+                    cell.CellStyle = _sheet.Workbook.StyleFor(cell.CellStyle, DefaultDateFormat);
                 }
             }
         }
 
+        /// <summary>Keeps the cell's font, fill and borders and changes only its number format.</summary>
         public string NumberFormat
         {
-            set { Cell().CellStyle = _sheet.Workbook.StyleFor(value); }
+            set
+            {
+                var cell = Cell();
+                cell.CellStyle = _sheet.Workbook.StyleFor(cell.CellStyle, value);
+            }
         }
 
         private ICell Find()

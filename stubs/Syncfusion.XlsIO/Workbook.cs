@@ -98,15 +98,20 @@ namespace Syncfusion.XlsIO
             }
         }
 
-        /// <summary>The cell style of this workbook that shows a number in the given format.</summary>
-        internal ICellStyle StyleFor(string format)
+        /// <summary>
+        /// The cell style of this workbook that looks like the given one of this workbook but shows
+        /// a number in the given format.
+        /// </summary>
+        internal ICellStyle StyleFor(ICellStyle basis, string format)
         {
             ICellStyle style;
-            if (!_styles.TryGetValue(format, out style))
+            var key = basis.Index + ":" + format;
+            if (!_styles.TryGetValue(key, out style))
             {
                 style = Book.CreateCellStyle();
+                style.CloneStyleFrom(basis);
                 style.DataFormat = Book.CreateDataFormat().GetFormat(format);
-                _styles[format] = style;
+                _styles[key] = style;
             }
             return style;
         }
@@ -140,7 +145,7 @@ namespace Syncfusion.XlsIO
                         var format = cell.CellStyle.GetDataFormatString();
                         if (cell.CellStyle.DataFormat != 0 && !string.IsNullOrEmpty(format))
                         {
-                            newCell.CellStyle = StyleFor(format);
+                            newCell.CellStyle = StyleFor(newCell.CellStyle, format);
                         }
                     }
                 }

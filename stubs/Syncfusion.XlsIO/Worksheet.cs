@@ -84,19 +84,18 @@ namespace Syncfusion.XlsIO
         /// <summary>The first cell, row by row, whose text holds the value (ignoring case); null when none.</summary>
         public IRange FindFirst(string findValue, ExcelFindType flags, ExcelFindOptions findOptions)
         {
-            return Find(findValue, flags, findOptions).FirstOrDefault();
+            return Find(findValue, flags).FirstOrDefault();
         }
 
         /// <summary>Every matching cell; null when none, as the library answers.</summary>
         public IRange[] FindAll(string findValue, ExcelFindType flags)
         {
-            var found = Find(findValue, flags, ExcelFindOptions.None).ToArray();
+            var found = Find(findValue, flags).ToArray();
             return found.Length == 0 ? null : found;
         }
 
-        private IEnumerable<IRange> Find(string findValue, ExcelFindType flags, ExcelFindOptions options)
+        private IEnumerable<IRange> Find(string findValue, ExcelFindType flags)
         {
-            var comparison = options.HasFlag(ExcelFindOptions.MatchCase) ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
             foreach (IRow row in Sheet)
             {
                 foreach (var cell in row)
@@ -112,14 +111,7 @@ namespace Syncfusion.XlsIO
                     {
                         content = range.Text;
                     }
-                    if (content == null)
-                    {
-                        continue;
-                    }
-                    var matches = options.HasFlag(ExcelFindOptions.MatchEntireCellContent)
-                        ? string.Equals(content, findValue, comparison)
-                        : content.IndexOf(findValue, comparison) >= 0;
-                    if (matches)
+                    if (content != null && content.IndexOf(findValue, StringComparison.OrdinalIgnoreCase) >= 0)
                     {
                         yield return range;
                     }
@@ -187,18 +179,13 @@ namespace Syncfusion.XlsIO
             return table;
         }
 
-        /// <summary>Writes the table from the one-based row and column; returns the rows written.</summary>
+        /// <summary>
+        /// Writes the table's rows, without its column names, from the one-based row and column;
+        /// returns the rows written.
+        /// </summary>
         public int ImportDataTable(DataTable dataTable, bool isFieldNameShown, int firstRow, int firstColumn)
         {
             var rowIndex = firstRow - 1;
-            if (isFieldNameShown)
-            {
-                for (var c = 0; c < dataTable.Columns.Count; c++)
-                {
-                    new Range(this, rowIndex, firstColumn - 1 + c).Text = dataTable.Columns[c].ColumnName;
-                }
-                rowIndex++;
-            }
             foreach (DataRow dataRow in dataTable.Rows)
             {
                 for (var c = 0; c < dataTable.Columns.Count; c++)

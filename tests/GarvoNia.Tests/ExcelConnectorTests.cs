@@ -134,6 +134,30 @@ namespace GarvoNia.Tests
 		}
 
 		[Fact]
+		public void ANumberFormatKeepsTheCellsFont()
+		{
+			var template = new XSSFWorkbook();
+			var style = template.CreateCellStyle();
+			var font = template.CreateFont();
+			font.IsBold = true;
+			style.SetFont(font);
+			var templateCell = template.CreateSheet("Sheet1").CreateRow(0).CreateCell(0);
+			templateCell.SetCellValue(45000);
+			templateCell.CellStyle = style;
+			using (var stream = File.Create(PathOf("bold.xlsx")))
+			{
+				template.Write(stream, false);
+			}
+
+			Assert.True(_excel.CreateNewWorkbook(PathOf("bold.xlsx")));
+			Assert.True(_excel.SetNumberFormat("yyyy-mm-dd"));
+
+			var cell = SaveAndRead(ExcelConnector.SaveAsType.Excel2013).GetSheetAt(0).GetRow(0).GetCell(0);
+			Assert.Equal("yyyy-mm-dd", cell.CellStyle.GetDataFormatString());
+			Assert.True(cell.CellStyle.GetFont(cell.Sheet.Workbook).IsBold);
+		}
+
+		[Fact]
 		public void ImportTextFilePutsTheFileAtTheNamedCell()
 		{
 			Assert.True(_excel.CreateNewWorkbook(""));
@@ -147,6 +171,17 @@ namespace GarvoNia.Tests
 			Assert.Equal("Nut", TextAt(sheet, 4, 1));
 			Assert.Equal(CellType.Numeric, sheet.GetRow(3).GetCell(2).CellType);
 			Assert.Equal(3.5, sheet.GetRow(4).GetCell(2).NumericCellValue);
+		}
+
+		[Fact]
+		public void ImportTextFileKeepsAQuotedFieldWhole()
+		{
+			Assert.True(_excel.CreateNewWorkbook(""));
+			Assert.True(_excel.ImportTextFile(WriteCsv("\"Smith, John\",5"), "'Sheet1'!A1", ",", ""));
+
+			var sheet = SaveAndRead(ExcelConnector.SaveAsType.Excel2013).GetSheetAt(0);
+			Assert.Equal("Smith, John", TextAt(sheet, 0, 0));
+			Assert.Equal(5, sheet.GetRow(0).GetCell(1).NumericCellValue);
 		}
 
 		[Fact]
