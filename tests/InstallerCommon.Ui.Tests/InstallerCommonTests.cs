@@ -10,15 +10,24 @@ namespace InstallerCommon.Ui.Tests
 {
 	public class ReferrerProviderTests
 	{
-		private static string RunExampleAs(string exeName)
+		/// <summary>
+		/// Runs a copy of the example under the given name in a folder of its own, which is its
+		/// working folder: under Mono the QA settings path is a file name there.
+		/// </summary>
+		public static string RunExampleAs(string exeName, string settings = null)
 		{
 			var sourceDir = AppDomain.CurrentDomain.BaseDirectory;
 			var dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(dir);
 			File.Copy(Path.Combine(sourceDir, "InstallerCommonExample.exe"), Path.Combine(dir, exeName));
 			File.Copy(Path.Combine(sourceDir, "InstallerCommon.Ui.dll"), Path.Combine(dir, "InstallerCommon.Ui.dll"));
+			if (settings != null)
+			{
+				File.WriteAllText(Path.Combine(dir, @"c:\_MS_\MSOS_test_config.xml"), settings);
+			}
 			var info = new ProcessStartInfo("mono", "\"" + Path.Combine(dir, exeName) + "\"")
 			{
+				WorkingDirectory = dir,
 				UseShellExecute = false,
 				RedirectStandardOutput = true,
 			};
@@ -92,6 +101,13 @@ namespace InstallerCommon.Ui.Tests
 		public void QAAnalyticsIsOffWithoutTheSettingsFile()
 		{
 			Assert.False(AppConfiguration.QAAnalytics);
+		}
+
+		[Fact]
+		public void QAAnalyticsFollowsTheSettingsFileWhenItHoldsABool()
+		{
+			Assert.Contains("QA analytics: True", ReferrerProviderTests.RunExampleAs("setup.exe", "<Settings><QAAnalytics>True</QAAnalytics></Settings>"));
+			Assert.Contains("QA analytics: False", ReferrerProviderTests.RunExampleAs("setup.exe", "<Settings><QAAnalytics>yes</QAAnalytics></Settings>"));
 		}
 	}
 }
