@@ -58,7 +58,9 @@ namespace Pelreria.VisualInstaller.Project
         }
 
         /// <summary>
-        /// Selects projects whose major or minor is below the installed version's.
+        /// Older means a lower major, or the same major and a lower minor; Build and Revision are
+        /// ignored. For an installed 3.2, projects at 3.1 and 2.9 are older, but 4.0 and 3.2.5 are
+        /// not.
         /// </summary>
         public static List<ProjectBase> GetProjectsToUpdate(List<ProjectBase> list, Version target)
         {

@@ -9,7 +9,7 @@ namespace ProjectUpdateExample
 	/// <summary>
 	/// Plays the add-in for the jobs that need no Visual Studio: picks, by version, which of the
 	/// given bundle and UI projects to update from the installation folder, updates them and
-	/// prints the files that changed.
+	/// prints the files that changed. When a project is newer than the add-in, none is updated.
 	/// Usage: ProjectUpdateExample.exe BUNDLE.wixproj UI.csproj INSTALLATION_FOLDER
 	/// </summary>
 	public static class Program
@@ -23,12 +23,28 @@ namespace ProjectUpdateExample
 			}
 			Environment.SetEnvironmentVariable(Defines.ENVIRONMENT_VARIABLE_VISUAL_INSTALLER, Path.GetFullPath(args[2]));
 
-			var projects = new List<ProjectBase> { new ProjectBundle(Path.GetFullPath(args[0])), new ProjectUI(Path.GetFullPath(args[1])) };
+			List<ProjectBase> projects;
+			try
+			{
+				projects = new List<ProjectBase> { new ProjectBundle(Path.GetFullPath(args[0])), new ProjectUI(Path.GetFullPath(args[1])) };
+			}
+			catch (ProjectException e)
+			{
+				Console.WriteLine("failed: {0} ({1})", e.Message, e.InnerException?.Message);
+				return 1;
+			}
 			var current = ProjectHelper.GetAssemblyVersion();
 			Console.WriteLine("Installed Visual Installer version: {0}.{1}", current.Major, current.Minor);
-			foreach (var project in ProjectListAccess.GetProjectsWithNewerVersion(projects, current))
+			var newer = ProjectListAccess.GetProjectsWithNewerVersion(projects, current);
+			foreach (var project in newer)
 			{
-				Console.WriteLine("{0} {1}.{2}: newer than the installed version, left alone", project.Name, project.Version.Major, project.Version.Minor);
+				Console.WriteLine("{0} {1}.{2}: newer than the installed version", project.Name, project.Version.Major, project.Version.Minor);
+			}
+			if (newer.Count > 0)
+			{
+				// As in the add-in, a newer project stops the check and no project is updated.
+				Console.WriteLine("No project updated: install the newer Visual Installer first.");
+				return 1;
 			}
 
 			foreach (var project in ProjectListAccess.GetProjectsToUpdate(projects, current))
