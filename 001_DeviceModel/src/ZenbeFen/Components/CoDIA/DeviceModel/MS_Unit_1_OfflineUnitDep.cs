@@ -73,7 +73,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
             object MS_Unit_1_1 = _arguments[15];
             // These locals start at the parameters' defaults. Any value that a branch of the first
             // switch does not assign reaches the second switch as its default, not as a converted
-            // value. For codes 32 and 37 only the four lower-side values are assigned.
+            // value. For codes 32 and 37 the lower-side and upper-side values are assigned.
             float tmp_r_lower_range_value_1 = r_lower_range_value_1.Default;
             float tmp_tmp_lower_cal_point_1 = tmp_lower_cal_point_1.Default;
             float tmp_tmp_upper_cal_point_1 = tmp_upper_cal_point_1.Default;
@@ -112,6 +112,10 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
                         tmp_r_lower_range_value_1 = (float)(r_lower_range_value_1.Value * (1f) + (0f));
                         tmp_tmp_lower_cal_point_1 = (float)(tmp_lower_cal_point_1.Value * (1f) + (0f));
                         tmp_lower_cal_point_value_1 = (float)(lower_cal_point_1.Value * (1f) + (0f));
+                        tmp_tmp_upper_cal_point_1 = (float)(tmp_upper_cal_point_1.Value * (1f) + (0f));
+                        tmp_tmp_review_max_point_1 = (float)(tmp_review_max_point_1.Value * (1f) + (0f));
+                        tmp_upper_cal_point_value_1 = (float)(upper_cal_point_1.Value * (1f) + (0f));
+                        tmp_review_max_point_value_1 = (float)(review_max_point_1.Value * (1f) + (0f));
                         break;
                     case 33://Fahrenheit
                         // Fahrenheit to base is F * 5/9 - 160/9. For example, 212 gives 100 and 32
