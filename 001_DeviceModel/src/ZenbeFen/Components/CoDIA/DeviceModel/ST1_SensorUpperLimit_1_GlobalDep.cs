@@ -131,6 +131,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 			}
 
 			calcInfo.CheckAttribute(d, "Unit");
+			calcInfo.CheckAttribute(d, "Range");
 			calcInfo.CheckAttribute(d, "Default");
 		}
 	}
