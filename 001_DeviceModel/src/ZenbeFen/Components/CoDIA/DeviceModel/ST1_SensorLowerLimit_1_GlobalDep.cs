@@ -29,6 +29,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 			calcInfo.CheckArgument(E_PV_S_UNIT);
 			calcInfo.CheckArgument(E_PV_D_UNIT);
 			calcInfo.CheckArgument(SENSOR_TYPE);
+			calcInfo.CheckArgument(ST1_SensorSpan);
+			calcInfo.CheckArgument(ST1_SensorOffset_1);
 
 			d.IsVisible = true;
 			d.IsPrintable = true;
