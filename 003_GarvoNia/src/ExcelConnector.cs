@@ -530,6 +530,7 @@ namespace GarvoNia
         public bool ImportTextFile(string csvImport, string cellReference, string separator, string ignored)
         {
             var success = true;
+            IWorkbook tempWorkbook = null;
 
             try
             {
@@ -563,7 +564,7 @@ namespace GarvoNia
                 }
 
                 //Open the CSV file as an Excel workbook
-                IWorkbook tempWorkbook = _excelApplication.Workbooks.OpenReadOnly(csvImport, separator);
+                tempWorkbook = _excelApplication.Workbooks.OpenReadOnly(csvImport, separator);
                 // The named area marks the target cell inside the chosen sheet. Its row and
                 // column, both one-based, give where the first imported row lands.
                 IName name = worksheet.Names.Add("DataStartArea");
@@ -577,6 +578,13 @@ namespace GarvoNia
             catch (System.Exception)
             {
                 success = false;
+            }
+            finally
+            {
+                if (tempWorkbook != null)
+                {
+                    tempWorkbook.Close();
+                }
             }
             return success;
         }
