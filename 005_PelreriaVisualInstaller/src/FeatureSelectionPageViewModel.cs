@@ -352,7 +352,7 @@ namespace Pelreria.VisualInstaller
 
                     foreach (MsiFeatureState feature in package.MsiFeatureStates)
                     {
-                        Feature child = GetTreeNodeById(feature.FeatureId);
+                        Feature child = GetTreeNodeById(node.Children, feature.FeatureId);
                         feature.RequestState = SetFeatureInstallType(child.InstallAction);
                     }
                 }
