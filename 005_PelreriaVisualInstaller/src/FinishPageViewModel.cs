@@ -300,7 +300,14 @@ namespace Pelreria.VisualInstaller
                     // bootstrapper is still up.
                     if (StartApplicationEnabled)
                     {
-                        LaunchProduct();
+                        try
+                        {
+                            LaunchProduct();
+                        }
+                        catch (Exception ex)
+                        {
+                            Model.Logger.Log("FinishPage: Failed to start application: " + ex.Message, LogType.Error);
+                        }
                     }
 
                     Model.Bootstrapper.Dispatcher.InvokeShutdown();
