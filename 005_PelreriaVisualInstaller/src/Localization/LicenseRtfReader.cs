@@ -41,8 +41,8 @@ namespace Pelreria.VisualInstaller.Localization
             DefaultSystemCulture = defaultSystemCulture;
             _licenseFilePartialName = licensePartialFileName;
             _logger = logger;
-            _culture = GetCulture(preferedCulture);
             _showMessages = showMessages;
+            _culture = GetCulture(preferedCulture);
         }
 
         /// <summary>
@@ -119,9 +119,9 @@ namespace Pelreria.VisualInstaller.Localization
             catch (Exception ex)
             {
                 _logger.Log("Error getting the culture:\n" + ex.Message,  LogType.Error);
-                // Shows a plain WPF box even when _showMessages is false, including in silent
-                // runs.
-                System.Windows.MessageBox.Show("Error getting the culture:\n" + ex.Message);
+                // Shows a plain WPF box only when _showMessages is true.
+                if (_showMessages)
+                    System.Windows.MessageBox.Show("Error getting the culture:\n" + ex.Message);
             }
             return null;
         }
