@@ -55,9 +55,9 @@ namespace Pelreria.VisualInstaller.Localization
             _localizationFilePartialName = localizationPartialFileName;
             _logger = logger;
 
-            _culture = GetCulture(preferedCulture);
-
             _showMessages = showMessages;
+
+            _culture = GetCulture(preferedCulture);
             
             LoadXmls();
         }
@@ -154,7 +154,8 @@ namespace Pelreria.VisualInstaller.Localization
             catch (Exception e)
             {
                 _logger.Log("Error getting the culture:\n" + e.Message, LogType.Error);
-                MessageBox.Show("Error getting the culture:\n" + e.Message);
+                if (_showMessages)
+                    MessageBox.Show("Error getting the culture:\n" + e.Message);
             }
             return FallbackCulture;
         }
@@ -209,7 +210,8 @@ namespace Pelreria.VisualInstaller.Localization
             catch (Exception e)
             {
                 _logger.Log("Error loading localization files:\n" + e.Message, LogType.Error);
-                MessageBox.Show("Error loading localization files:\n" + e.Message);
+                if (_showMessages)
+                    MessageBox.Show("Error loading localization files:\n" + e.Message);
             }
         }
 
