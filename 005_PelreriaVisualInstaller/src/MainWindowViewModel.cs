@@ -1001,6 +1001,14 @@ namespace Pelreria.VisualInstaller
                 // Apply is never started.
                 Bootstrapper.Dispatcher.InvokeShutdown();
             }
+            else if (!LittleHelpers.Succeeded(e.Status))
+            {
+                StatusInfo.ProcessFinalResult(e.Status);
+                Model.Bootstrapper.Dispatcher.BeginInvoke(new Action(() =>
+                {
+                    SetCurrentPage("FinishError");
+                }));
+            }
             else
             {
                 // The page switch is queued to the UI thread, while Apply is started directly, so
@@ -1201,7 +1209,7 @@ namespace Pelreria.VisualInstaller
                 if (Model.Bootstrapper.Command.Resume == ResumeType.Reboot)
                 {
                     Model.Logger.Log("OnDetectComplete: Initializing after reboot");
-                    if (!string.IsNullOrEmpty(Model.Engine.StringVariables["WixBundleForcedRestartPackage"]))
+                    if (!string.IsNullOrEmpty(ReadVariableFromBundle("WixBundleForcedRestartPackage")))
                     {
                         string rebootedPackageId = Model.Engine.StringVariables["WixBundleForcedRestartPackage"];
                         Model.Logger.Log("OnDetectComplete: WixBundleForcedRestartPackage: " + rebootedPackageId);
