@@ -225,7 +225,13 @@ namespace Pelreria.VisualInstaller.Pages
                 _mainWindowViewModel.Transition = _mainWindowViewModel.Model.Configuration.UI.Transition.ToString();
             }
 
-            // Throws NullReferenceException at the last page, because NextPage is null.
+            // At the last page, or on a page not in this sequence, NextPage is null and there is nowhere to go.
+            if (this.NextPage == null)
+            {
+                _mainWindowViewModel.Model.Logger.Log("PageStateMachine: No next page in sequence.");
+                return;
+            }
+
             if (this.NextPage.PageName == "Progress")
             {
                 // Reached when the pages before Progress skipped themselves (in full UI, Next on a
