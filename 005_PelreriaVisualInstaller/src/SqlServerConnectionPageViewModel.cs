@@ -464,11 +464,11 @@ namespace Pelreria.VisualInstaller
         {
             Model.Logger.Log("SqlConnectionPage: TestConnection");
 
-            // With no database name this returns true without opening any connection, so passive
-            // and silent modes move on and nothing is saved to the engine.
+            // With no database name the connection is still opened, against the server's default
+            // catalog.
             if (string.IsNullOrEmpty(DatabaseName))
             {
-                return true;
+                Model.Logger.Log("SqlConnectionPage: database name is empty", LogType.Warning);
             }
 
             if (string.IsNullOrEmpty(ServerName))
