@@ -429,6 +429,16 @@ namespace Pelreria.VisualInstaller
         }
         catch (Exception ex)
         {
+          if (item != null)
+          {
+            item.Item3.State = SystemValidation.ValidationState.Error;
+            Interlocked.Increment(ref _countOfErrors);
+            if (Interlocked.Increment(ref _countOfValidations) == _validationsFullItems.Count)
+            {
+              RefreshButtonEnabled = true;
+              SelectFirstItemWithState(SystemValidation.ValidationState.Error);
+            }
+          }
           string messageText = string.Format("Error executing validation. Validation item corrupt or missing :\n{0}", ex.Message);
           if (item != null && item.Item1 != null && !String.IsNullOrEmpty(item.Item1.Text))
           {
@@ -487,7 +497,6 @@ namespace Pelreria.VisualInstaller
         var item = _validationsFullItems.Single(element => element.Item1 == validationItem);
         item.Item3.State = args.Result;
         // Incrementation over Interlocked 
-        Interlocked.Increment(ref _countOfValidations);
         if (args.Result == SystemValidation.ValidationState.Error)
         {
           Interlocked.Increment(ref _countOfErrors);
@@ -500,6 +509,7 @@ namespace Pelreria.VisualInstaller
         {
           Interlocked.Increment(ref _countOfOks);
         }
+        Interlocked.Increment(ref _countOfValidations);
 
         // The page is settled only when every item has reported completion. Next is enabled only
         // when no result was Error. Refresh is enabled only at this point, so a new run cannot
