@@ -21,7 +21,14 @@ namespace InstallerCommon.Ui
 				var doc = new XmlDocument();
 				// Null resolver stops external DTDs or entities from being fetched while loading.
 				doc.XmlResolver = null;
-				doc.Load(GlobalSettingsFilePath);
+				try
+				{
+					doc.Load(GlobalSettingsFilePath);
+				}
+				catch (Exception)
+				{
+					return;
+				}
 
 				var qaAnalytics = GetBoolFromXml(doc, "QAAnalytics");
 				if (qaAnalytics != null)

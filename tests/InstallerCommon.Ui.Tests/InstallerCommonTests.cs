@@ -108,6 +108,7 @@ namespace InstallerCommon.Ui.Tests
 		{
 			Assert.Contains("QA analytics: True", ReferrerProviderTests.RunExampleAs("setup.exe", "<Settings><QAAnalytics>True</QAAnalytics></Settings>"));
 			Assert.Contains("QA analytics: False", ReferrerProviderTests.RunExampleAs("setup.exe", "<Settings><QAAnalytics>yes</QAAnalytics></Settings>"));
+			Assert.Contains("QA analytics: False", ReferrerProviderTests.RunExampleAs("setup.exe", "<Settings>"));
 		}
 	}
 }
