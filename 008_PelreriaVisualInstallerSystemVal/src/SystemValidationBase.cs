@@ -324,16 +324,17 @@ namespace Pelreria.VisualInstaller.SystemValidation
         private void DummyProgressThreadProc()
         {
             int progress = 0;
-            // Integer division: 5 s gives 100/50 = 2 per tick; any duration over 10 s gives 0, so
-            // progress never moves; 0 s throws DivideByZeroException.
-            int progressPerTick = 100 / (_dummyProgressDuration * 10);
+            // Progress is derived from the tick count, so durations over 10 s still advance; a
+            // duration of 0 or less is treated as a single tick.
+            int totalTicks = Math.Max(1, _dummyProgressDuration * 10);
+            int tick = 0;
 
-            // The check comes before the increment, so the last report can go past 100, e.g. 102
-            // with 3 s (3 per tick).
+            // The check comes before the increment, so the last report can go past 100.
             while (!_dummyProgressThreadAbort && progress <= 100)
             {
                 Thread.Sleep(100);
-                progress = progress + progressPerTick;
+                tick++;
+                progress = (int)((long)tick * 100 / totalTicks);
                 RaiseProgressChanged(progress);
             }
         }
