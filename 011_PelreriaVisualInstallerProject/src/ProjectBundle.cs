@@ -195,7 +195,7 @@ namespace Pelreria.VisualInstaller.Project
                 XmlNodeList locNodeList = docFromProject.SelectNodes(Defines.NONE_NODES, nsmgrFromProject);
                 if (locNodeList != null)
                 {
-                    foreach (XmlNode node in locNodeList)
+                    foreach (XmlNode node in locNodeList.Cast<XmlNode>().ToList())
                     {
                         XmlAttribute include = node.Attributes["Include"];
                         // Only None items whose Include starts with the
