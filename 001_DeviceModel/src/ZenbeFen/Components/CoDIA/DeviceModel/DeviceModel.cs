@@ -208,17 +208,17 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 {
 		#region STD_ModuleID_1
     /// <summary>
-    /// Keeps the device type in step with the module ID while the user edits offline.
+    /// Keeps the sensor type in step with the module ID while the user edits offline.
     /// </summary>
     public class STD_ModuleID_1_OfflineDep : FarValueDependency
     {
         /// <summary>
-        /// Module ID 175 maps to device type 12; every other module ID, including 0, maps to 137.
+        /// Module ID 175 maps to sensor type 12; every other module ID, including 0, maps to 137.
         /// </summary>
         public override void DoCalculate(CalcInfo calcInfo)
         {
 			EDDU16DataObject STD_ModuleID_1=this.DataObject as EDDU16DataObject;
-			EDDEnumerated8DataObject STD_DeviceType_1=_arguments[0] as EDDEnumerated8DataObject; 			
+			EDDEnumerated8DataObject ST1_SensorType_1=_arguments[0] as EDDEnumerated8DataObject; 			
 			
 			// 	... clean here, when user turns pages only
 			if (calcInfo.IsParameterOnline(STD_ModuleID_1) || IsUpOrDownloadActive() || IsRestoreActive()) {
@@ -227,11 +227,11 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 			
 			
 			if (((U16DataObject)STD_ModuleID_1).Value == 175) {
-				((U8DataObject)STD_DeviceType_1).Value = 12;	
+				((U8DataObject)ST1_SensorType_1).Value = 12;	
 			}
 			else
 			{				
-				((U8DataObject)STD_DeviceType_1).Value = 137;	
+				((U8DataObject)ST1_SensorType_1).Value = 137;	
 			}
 			
         }
@@ -256,31 +256,31 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
         {
 		
 			EDDEnumerated8DataObject ST1_SensorType_1=this.DataObject as EDDEnumerated8DataObject;
-			EDDFloatDataObject ST1_URV_Sensor_Max_1=_arguments[0] as EDDFloatDataObject; 		
-			EDDFloatDataObject ST1_LRV_Sensor_Min_1=_arguments[1] as EDDFloatDataObject; 		
-			EDDFloatDataObject ST1_Cu_Alpha_1=_arguments[2] as EDDFloatDataObject; 		
-			EDDFloatDataObject ST1_Cu_Delta_1=_arguments[3] as EDDFloatDataObject; 		
-			EDDFloatDataObject ST1_Cu_Beta_1=_arguments[4] as EDDFloatDataObject; 		
-			EDDFloatDataObject ST1_Cu_OffsetOhm_1=_arguments[5] as EDDFloatDataObject; 		
-			EDDEnumerated8DataObject ST1_RTD_Fault_Value_1=_arguments[6] as EDDEnumerated8DataObject; 		
-			EDDEnumerated8DataObject ST1_RTD_Connection_1=_arguments[7] as EDDEnumerated8DataObject; 		
-			EDDFloatDataObject ST1_Upper_Range_Span_1=_arguments[8] as EDDFloatDataObject; 		
-			EDDEnumerated8DataObject ST1_TempUnit_1=_arguments[9] as EDDEnumerated8DataObject; 	
+			EDDFloatDataObject ST1_SensorUpperLimit_1=_arguments[0] as EDDFloatDataObject; 		
+			EDDFloatDataObject ST1_SensorLowerLimit_1=_arguments[1] as EDDFloatDataObject; 		
+			EDDFloatDataObject ST1_CalVandusenA_1=_arguments[2] as EDDFloatDataObject; 		
+			EDDFloatDataObject ST1_CalVandusenB_1=_arguments[3] as EDDFloatDataObject; 		
+			EDDFloatDataObject ST1_CalVandusenC_1=_arguments[4] as EDDFloatDataObject; 		
+			EDDFloatDataObject ST1_CalVandusenR0_1=_arguments[5] as EDDFloatDataObject; 		
+			EDDEnumerated8DataObject ST1_SensorConnection_1=_arguments[6] as EDDEnumerated8DataObject; 		
+			EDDEnumerated8DataObject MS_Unit_1=_arguments[7] as EDDEnumerated8DataObject; 		
+			EDDFloatDataObject ST1_SensorOffset_1=_arguments[8] as EDDFloatDataObject; 		
+			EDDEnumerated8DataObject ST1_RjType_1=_arguments[9] as EDDEnumerated8DataObject; 	
 		
 			// 	... clean here, when user turns pages only
 			if (calcInfo.IsParameterOnline(ST1_SensorType_1) || IsUpOrDownloadActive() || IsRestoreActive()) {
 				return;
 			}
 			
-			// Codes not listed here leave the limits, coefficients and fault value unchanged. The
-			// span is still reset, and no conversion runs unless the field was already set.
+			// Codes not listed here leave the limits, coefficients and connection unchanged. The
+			// offset is still reset, and no conversion runs unless the field was already set.
 			switch (((U8DataObject)ST1_SensorType_1).Value) 
 			{					
 
 				case 12: 
 				{
-					((FloatDataObject)ST1_URV_Sensor_Max_1).Value=850f;
-					((FloatDataObject)ST1_LRV_Sensor_Min_1).Value=-200f;					
+					((FloatDataObject)ST1_SensorUpperLimit_1).Value=850f;
+					((FloatDataObject)ST1_SensorLowerLimit_1).Value=-200f;					
 
 					
 					doUnitConversion = true;		
@@ -288,8 +288,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 				break;	
 				case 13: 
 				{
-					((FloatDataObject)ST1_URV_Sensor_Max_1).Value=850f;
-					((FloatDataObject)ST1_LRV_Sensor_Min_1).Value=-200f;					
+					((FloatDataObject)ST1_SensorUpperLimit_1).Value=850f;
+					((FloatDataObject)ST1_SensorLowerLimit_1).Value=-200f;					
 
 					
 					doUnitConversion = true;		
@@ -299,8 +299,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 
 				case 14: 
 				{
-					((FloatDataObject)ST1_URV_Sensor_Max_1).Value=500f;
-					((FloatDataObject)ST1_LRV_Sensor_Min_1).Value=-200f;
+					((FloatDataObject)ST1_SensorUpperLimit_1).Value=500f;
+					((FloatDataObject)ST1_SensorLowerLimit_1).Value=-200f;
 					
 					doUnitConversion = true;		
 					break;	
@@ -309,8 +309,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 
 				case 15: 
 				{
-					((FloatDataObject)ST1_URV_Sensor_Max_1).Value=500f;
-					((FloatDataObject)ST1_LRV_Sensor_Min_1).Value=-200f;					
+					((FloatDataObject)ST1_SensorUpperLimit_1).Value=500f;
+					((FloatDataObject)ST1_SensorLowerLimit_1).Value=-200f;					
 
 					
 					doUnitConversion = true;		
@@ -320,8 +320,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 
 				case 22: 
 				{
-					((FloatDataObject)ST1_URV_Sensor_Max_1).Value=510f;
-					((FloatDataObject)ST1_LRV_Sensor_Min_1).Value=-200f;					
+					((FloatDataObject)ST1_SensorUpperLimit_1).Value=510f;
+					((FloatDataObject)ST1_SensorLowerLimit_1).Value=-200f;					
 					
 					doUnitConversion = true;			
 					break;	
@@ -330,8 +330,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 
 				case 72: 
 				{
-					((FloatDataObject)ST1_URV_Sensor_Max_1).Value=250f;
-					((FloatDataObject)ST1_LRV_Sensor_Min_1).Value=-60f;					
+					((FloatDataObject)ST1_SensorUpperLimit_1).Value=250f;
+					((FloatDataObject)ST1_SensorLowerLimit_1).Value=-60f;					
 					
 	
 					doUnitConversion = true;		
@@ -339,8 +339,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 				}
 				case 73: 
 				{
-					((FloatDataObject)ST1_URV_Sensor_Max_1).Value=250f;
-					((FloatDataObject)ST1_LRV_Sensor_Min_1).Value=-60f;					
+					((FloatDataObject)ST1_SensorUpperLimit_1).Value=250f;
+					((FloatDataObject)ST1_SensorLowerLimit_1).Value=-60f;					
 					
 
 					doUnitConversion = true;		
@@ -348,8 +348,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 				}
 				case 248: 
 				{
-					((FloatDataObject)ST1_URV_Sensor_Max_1).Value=180f;
-					((FloatDataObject)ST1_LRV_Sensor_Min_1).Value=-60f;					
+					((FloatDataObject)ST1_SensorUpperLimit_1).Value=180f;
+					((FloatDataObject)ST1_SensorLowerLimit_1).Value=-60f;					
 					
 					
 					doUnitConversion = true;		
@@ -357,8 +357,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 				}
 				case 249: 
 				{
-					((FloatDataObject)ST1_URV_Sensor_Max_1).Value=180f;
-					((FloatDataObject)ST1_LRV_Sensor_Min_1).Value=-60f;					
+					((FloatDataObject)ST1_SensorUpperLimit_1).Value=180f;
+					((FloatDataObject)ST1_SensorLowerLimit_1).Value=-60f;					
 					doUnitConversion = true;		
 					break;				
 				}
@@ -366,8 +366,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 				
 				case 241: 
 				{
-					((FloatDataObject)ST1_URV_Sensor_Max_1).Value=1100f;
-					((FloatDataObject)ST1_LRV_Sensor_Min_1).Value=-185f;					
+					((FloatDataObject)ST1_SensorUpperLimit_1).Value=1100f;
+					((FloatDataObject)ST1_SensorLowerLimit_1).Value=-185f;					
 					
 					
 					doUnitConversion = true;		
@@ -376,8 +376,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 				
 				case 242: 
 				{
-					((FloatDataObject)ST1_URV_Sensor_Max_1).Value=850f;
-					((FloatDataObject)ST1_LRV_Sensor_Min_1).Value=-200f;					
+					((FloatDataObject)ST1_SensorUpperLimit_1).Value=850f;
+					((FloatDataObject)ST1_SensorLowerLimit_1).Value=-200f;					
 
 					
 					doUnitConversion = true;		
@@ -386,8 +386,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 
 				case 243: 
 				{
-					((FloatDataObject)ST1_URV_Sensor_Max_1).Value=200f;
-					((FloatDataObject)ST1_LRV_Sensor_Min_1).Value=-180f;					
+					((FloatDataObject)ST1_SensorUpperLimit_1).Value=200f;
+					((FloatDataObject)ST1_SensorLowerLimit_1).Value=-180f;					
 					
 					
 					doUnitConversion = true;		
@@ -396,8 +396,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 				
 				case 105: //Nickel1000 DIN43760
 				{
-					((FloatDataObject)ST1_URV_Sensor_Max_1).Value=200f;
-					((FloatDataObject)ST1_LRV_Sensor_Min_1).Value=-180f;					
+					((FloatDataObject)ST1_SensorUpperLimit_1).Value=200f;
+					((FloatDataObject)ST1_SensorLowerLimit_1).Value=-180f;					
 	
 					doUnitConversion = true;		
 					break;				
@@ -405,8 +405,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 				
 				case 244: 
 				{
-					((FloatDataObject)ST1_URV_Sensor_Max_1).Value=200f;
-					((FloatDataObject)ST1_LRV_Sensor_Min_1).Value=-180f;					
+					((FloatDataObject)ST1_SensorUpperLimit_1).Value=200f;
+					((FloatDataObject)ST1_SensorLowerLimit_1).Value=-180f;					
 	
 					doUnitConversion = true;		
 					break;				
@@ -414,8 +414,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 				
 				case 245: 
 				{
-					((FloatDataObject)ST1_URV_Sensor_Max_1).Value=200f;
-					((FloatDataObject)ST1_LRV_Sensor_Min_1).Value=-50f;					
+					((FloatDataObject)ST1_SensorUpperLimit_1).Value=200f;
+					((FloatDataObject)ST1_SensorLowerLimit_1).Value=-50f;					
 					
 					
 					doUnitConversion = true;		
@@ -425,12 +425,12 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 				// so the user starts from a complete parameter set.
 				case 3:  //CVD'68
 				{
-					((FloatDataObject)ST1_URV_Sensor_Max_1).Value=850f;
-					((FloatDataObject)ST1_LRV_Sensor_Min_1).Value=-200f;					
-					((FloatDataObject)ST1_Cu_Alpha_1).Value=0.0039083f;					
-					((FloatDataObject)ST1_Cu_Delta_1).Value=-0.000000577500f;					
-					((FloatDataObject)ST1_Cu_Beta_1).Value=-0.000000000004183f;					
-					((FloatDataObject)ST1_Cu_OffsetOhm_1).Value=100f;					
+					((FloatDataObject)ST1_SensorUpperLimit_1).Value=850f;
+					((FloatDataObject)ST1_SensorLowerLimit_1).Value=-200f;					
+					((FloatDataObject)ST1_CalVandusenA_1).Value=0.0039083f;					
+					((FloatDataObject)ST1_CalVandusenB_1).Value=-0.000000577500f;					
+					((FloatDataObject)ST1_CalVandusenC_1).Value=-0.000000000004183f;					
+					((FloatDataObject)ST1_CalVandusenR0_1).Value=100f;					
 					
 
 					
@@ -443,138 +443,138 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 				case 1:  //Resistance 400 Ohm
 				{
 					
-					((FloatDataObject)ST1_URV_Sensor_Max_1).Value=400f;
-					((FloatDataObject)ST1_LRV_Sensor_Min_1).Value=10f;
+					((FloatDataObject)ST1_SensorUpperLimit_1).Value=400f;
+					((FloatDataObject)ST1_SensorLowerLimit_1).Value=10f;
 					break;
 				}
 
 				case 2:  //Resistance 2000Ohm
 				{
 				
-					((FloatDataObject)ST1_URV_Sensor_Max_1).Value=2000f;
-					((FloatDataObject)ST1_LRV_Sensor_Min_1).Value=10f;
+					((FloatDataObject)ST1_SensorUpperLimit_1).Value=2000f;
+					((FloatDataObject)ST1_SensorLowerLimit_1).Value=10f;
 					break;
 				}
-				// Fixed-sensor types also set the RTD fault value to 2 in addition to the limits.
+				// Fixed-sensor types also set the sensor connection to 2 in addition to the limits.
 				case 246: //Fixed Sensor Temp mV
 				{
-					((FloatDataObject)ST1_URV_Sensor_Max_1).Value=2500f;
-					((FloatDataObject)ST1_LRV_Sensor_Min_1).Value=0f;
-					((U8DataObject)ST1_RTD_Fault_Value_1).Value=2;
+					((FloatDataObject)ST1_SensorUpperLimit_1).Value=2500f;
+					((FloatDataObject)ST1_SensorLowerLimit_1).Value=0f;
+					((U8DataObject)ST1_SensorConnection_1).Value=2;
 					doUnitConversion = true;
 					break;
 				}
 
 				case 131: //Fixed Sensor Temp K
 				{
-					((FloatDataObject)ST1_URV_Sensor_Max_1).Value=1820f;
-					((FloatDataObject)ST1_LRV_Sensor_Min_1).Value=0f;
-					((U8DataObject)ST1_RTD_Fault_Value_1).Value=2;
+					((FloatDataObject)ST1_SensorUpperLimit_1).Value=1820f;
+					((FloatDataObject)ST1_SensorLowerLimit_1).Value=0f;
+					((U8DataObject)ST1_SensorConnection_1).Value=2;
 					doUnitConversion = true;
 					break;
 				}
 
 				case 132: //Fixed Sensor Temp TIRS38
 				{
-					((FloatDataObject)ST1_URV_Sensor_Max_1).Value=2315f;
-					((FloatDataObject)ST1_LRV_Sensor_Min_1).Value=0f;
-					((U8DataObject)ST1_RTD_Fault_Value_1).Value=2;
+					((FloatDataObject)ST1_SensorUpperLimit_1).Value=2315f;
+					((FloatDataObject)ST1_SensorLowerLimit_1).Value=0f;
+					((U8DataObject)ST1_SensorConnection_1).Value=2;
 					doUnitConversion = true;
 					break;
 				}
 				case 133: //Fixed Sensor Temp TIRS48
 				{
-					((FloatDataObject)ST1_URV_Sensor_Max_1).Value=2315f;
-					((FloatDataObject)ST1_LRV_Sensor_Min_1).Value=0f;
-					((U8DataObject)ST1_RTD_Fault_Value_1).Value=2;
+					((FloatDataObject)ST1_SensorUpperLimit_1).Value=2315f;
+					((FloatDataObject)ST1_SensorLowerLimit_1).Value=0f;
+					((U8DataObject)ST1_SensorConnection_1).Value=2;
 					doUnitConversion = true;
 					break;
 				}
 				case 134: //Fixed Sensor Temp NISTb2
 				{
-					((FloatDataObject)ST1_URV_Sensor_Max_1).Value=1000f;
-					((FloatDataObject)ST1_LRV_Sensor_Min_1).Value=-250f;
-					((U8DataObject)ST1_RTD_Fault_Value_1).Value=2;
+					((FloatDataObject)ST1_SensorUpperLimit_1).Value=1000f;
+					((FloatDataObject)ST1_SensorLowerLimit_1).Value=-250f;
+					((U8DataObject)ST1_SensorConnection_1).Value=2;
 					doUnitConversion = true;
 					break;
 				}
 
 				case 136: //Fixed Sensor Temp NISTb5
 				{
-					((FloatDataObject)ST1_URV_Sensor_Max_1).Value=1200f;
-					((FloatDataObject)ST1_LRV_Sensor_Min_1).Value=-210f;
-					((U8DataObject)ST1_RTD_Fault_Value_1).Value=2;
+					((FloatDataObject)ST1_SensorUpperLimit_1).Value=1200f;
+					((FloatDataObject)ST1_SensorLowerLimit_1).Value=-210f;
+					((U8DataObject)ST1_SensorConnection_1).Value=2;
 					doUnitConversion = true;
 					break;
 				}
 				case 137: //Fixed Sensor Temp NISTb8
 				{
-					((FloatDataObject)ST1_URV_Sensor_Max_1).Value=1372f;
-					((FloatDataObject)ST1_LRV_Sensor_Min_1).Value=-270f;
-					((U8DataObject)ST1_RTD_Fault_Value_1).Value=2;
+					((FloatDataObject)ST1_SensorUpperLimit_1).Value=1372f;
+					((FloatDataObject)ST1_SensorLowerLimit_1).Value=-270f;
+					((U8DataObject)ST1_SensorConnection_1).Value=2;
 					doUnitConversion = true;
 					break;
 				}
 
 				case 142: //Fixed Sensor Temp S
 				{
-					((FloatDataObject)ST1_URV_Sensor_Max_1).Value=900f;
-					((FloatDataObject)ST1_LRV_Sensor_Min_1).Value=-200f;
-					((U8DataObject)ST1_RTD_Fault_Value_1).Value=2;
+					((FloatDataObject)ST1_SensorUpperLimit_1).Value=900f;
+					((FloatDataObject)ST1_SensorLowerLimit_1).Value=-200f;
+					((U8DataObject)ST1_SensorConnection_1).Value=2;
 					doUnitConversion = true;
 					break;
 				}
 
 				case 148: //Fixed Sensor Temp ITS90-Pt10
 				{
-					((FloatDataObject)ST1_URV_Sensor_Max_1).Value=800f;
-					((FloatDataObject)ST1_LRV_Sensor_Min_1).Value=-200f;
-					((U8DataObject)ST1_RTD_Fault_Value_1).Value=2;
+					((FloatDataObject)ST1_SensorUpperLimit_1).Value=800f;
+					((FloatDataObject)ST1_SensorLowerLimit_1).Value=-200f;
+					((U8DataObject)ST1_SensorConnection_1).Value=2;
 					doUnitConversion = true;
 					break;
 				}
 
 				case 138: //Fixed Sensor Temp TXK
 				{
-					((FloatDataObject)ST1_URV_Sensor_Max_1).Value=1300f;
-					((FloatDataObject)ST1_LRV_Sensor_Min_1).Value=-270f;
-					((U8DataObject)ST1_RTD_Fault_Value_1).Value=2;
+					((FloatDataObject)ST1_SensorUpperLimit_1).Value=1300f;
+					((FloatDataObject)ST1_SensorLowerLimit_1).Value=-270f;
+					((U8DataObject)ST1_SensorConnection_1).Value=2;
 					doUnitConversion = true;
 					break;
 				}
 
 				case 139: //Fixed Sensor Temp LR
 				{
-					((FloatDataObject)ST1_URV_Sensor_Max_1).Value=1768f;
-					((FloatDataObject)ST1_LRV_Sensor_Min_1).Value=-50f;
-					((U8DataObject)ST1_RTD_Fault_Value_1).Value=2;
+					((FloatDataObject)ST1_SensorUpperLimit_1).Value=1768f;
+					((FloatDataObject)ST1_SensorLowerLimit_1).Value=-50f;
+					((U8DataObject)ST1_SensorConnection_1).Value=2;
 					doUnitConversion = true;
 					break;
 				}
 
 				case 140: //Fixed Sensor Temp LB
 				{
-					((FloatDataObject)ST1_URV_Sensor_Max_1).Value=1768f;
-					((FloatDataObject)ST1_LRV_Sensor_Min_1).Value=-50f;
-					((U8DataObject)ST1_RTD_Fault_Value_1).Value=2;
+					((FloatDataObject)ST1_SensorUpperLimit_1).Value=1768f;
+					((FloatDataObject)ST1_SensorLowerLimit_1).Value=-50f;
+					((U8DataObject)ST1_SensorConnection_1).Value=2;
 					doUnitConversion = true;
 					break;
 				}
 
 				case 141: //Fixed Sensor Temp Pt100 R
 				{
-					((FloatDataObject)ST1_URV_Sensor_Max_1).Value=400f;
-					((FloatDataObject)ST1_LRV_Sensor_Min_1).Value=-200f;
-					((U8DataObject)ST1_RTD_Fault_Value_1).Value=2;
+					((FloatDataObject)ST1_SensorUpperLimit_1).Value=400f;
+					((FloatDataObject)ST1_SensorLowerLimit_1).Value=-200f;
+					((U8DataObject)ST1_SensorConnection_1).Value=2;
 					doUnitConversion = true;
 					break;
 				}
 
 				case 143: //Fixed Sensor Temp Cu50
 				{
-					((FloatDataObject)ST1_URV_Sensor_Max_1).Value=600f;
-					((FloatDataObject)ST1_LRV_Sensor_Min_1).Value=-200f;
-					((U8DataObject)ST1_RTD_Fault_Value_1).Value=2;
+					((FloatDataObject)ST1_SensorUpperLimit_1).Value=600f;
+					((FloatDataObject)ST1_SensorLowerLimit_1).Value=-200f;
+					((U8DataObject)ST1_SensorConnection_1).Value=2;
 					doUnitConversion = true;
 					break;
 				}
@@ -583,20 +583,20 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 
 			
 					
-			((FloatDataObject)ST1_Upper_Range_Span_1).Value=0.0f;
-			// RTD and ohm types force the temperature unit code to 1. This happens after the span
-			// reset and before conversion.
+			((FloatDataObject)ST1_SensorOffset_1).Value=0.0f;
+			// RTD and ohm types force the reference junction type to 1. This happens after the
+			// offset reset and before conversion.
 			if (Dependencies.IsSensorType1_RTD_OR_Ohm(((U8DataObject)ST1_SensorType_1).Value)) 
 			{
-				((U8DataObject)ST1_TempUnit_1).Value=1;
+				((U8DataObject)ST1_RjType_1).Value=1;
 			}
 			
-			// This converts the °C table limits using the RTD connection value as the second
-			// argument, then clears the flag so the next call starts from false.
+			// This converts the °C table limits to the selected measuring unit, then clears the
+			// flag so the next call starts from false.
 			if(doUnitConversion)
 			{
-				((FloatDataObject)ST1_URV_Sensor_Max_1).Value = calcUnit.unitValueCalculation(32, ((U8DataObject)ST1_RTD_Connection_1).Value, (float)((FloatDataObject)ST1_URV_Sensor_Max_1).Value, true);
-				((FloatDataObject)ST1_LRV_Sensor_Min_1).Value = calcUnit.unitValueCalculation(32, ((U8DataObject)ST1_RTD_Connection_1).Value, (float)((FloatDataObject)ST1_LRV_Sensor_Min_1).Value, true);
+				((FloatDataObject)ST1_SensorUpperLimit_1).Value = calcUnit.unitValueCalculation(32, ((U8DataObject)MS_Unit_1).Value, (float)((FloatDataObject)ST1_SensorUpperLimit_1).Value, true);
+				((FloatDataObject)ST1_SensorLowerLimit_1).Value = calcUnit.unitValueCalculation(32, ((U8DataObject)MS_Unit_1).Value, (float)((FloatDataObject)ST1_SensorLowerLimit_1).Value, true);
 				doUnitConversion = false;
 			}
 			
@@ -618,51 +618,51 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
         {
 		
 			EDDEnumerated8DataObject MS_Unit_1=this.DataObject as EDDEnumerated8DataObject;
-			EDDEnumerated8DataObject MS_PreUnit=_arguments[0] as EDDEnumerated8DataObject; 		
-			EDDEnumerated8DataObject ST1_SensorType_1=_arguments[1] as EDDEnumerated8DataObject; 		
-			EDDFloatDataObject ST1_URV_Sensor_Max_1=_arguments[2] as EDDFloatDataObject; 		
-			EDDFloatDataObject ST1_LRV_Sensor_Min_1=_arguments[3] as EDDFloatDataObject; 		
-			EDDFloatDataObject ST1_Cu_Alpha_1=_arguments[4] as EDDFloatDataObject; 		
-			EDDFloatDataObject ST1_Cu_Delta_1=_arguments[5] as EDDFloatDataObject; 		
-			EDDFloatDataObject ST1_Cu_Beta_1=_arguments[6] as EDDFloatDataObject; 		
-			EDDFloatDataObject ST1_Cu_OffsetOhm_1=_arguments[7] as EDDFloatDataObject; 		
-			EDDEnumerated8DataObject ST1_TempUnit_1=_arguments[8] as EDDEnumerated8DataObject; 		
-			EDDFloatDataObject ST1_Upper_Range_Span_1=_arguments[9] as EDDFloatDataObject; 		
-			EDDEnumerated8DataObject ST1_PrevTempUnit_1=_arguments[10] as EDDEnumerated8DataObject; 		
-			EDDFloatDataObject AO1_OAO_Over_Range_Limit_1=_arguments[11] as EDDFloatDataObject; 		
-			EDDFloatDataObject AO1_OAU_Over_Range_Limit_1=_arguments[12] as EDDFloatDataObject; 		
-			EDDFloatDataObject DO1_Deriv_Value_Limit_1=_arguments[13] as EDDFloatDataObject; 		
-			EDDFloatDataObject DO1_Deriv_Pct_Limit_1=_arguments[14] as EDDFloatDataObject; 	
+			EDDEnumerated8DataObject ST1_SensorType_1=_arguments[0] as EDDEnumerated8DataObject; 		
+			EDDEnumerated8DataObject ST1_SensorConnection_1=_arguments[1] as EDDEnumerated8DataObject; 		
+			EDDFloatDataObject ST1_SensorUpperLimit_1=_arguments[2] as EDDFloatDataObject; 		
+			EDDFloatDataObject ST1_SensorLowerLimit_1=_arguments[3] as EDDFloatDataObject; 		
+			EDDFloatDataObject ST1_CalVandusenA_1=_arguments[4] as EDDFloatDataObject; 		
+			EDDFloatDataObject ST1_CalVandusenB_1=_arguments[5] as EDDFloatDataObject; 		
+			EDDFloatDataObject ST1_CalVandusenC_1=_arguments[6] as EDDFloatDataObject; 		
+			EDDFloatDataObject ST1_CalVandusenR0_1=_arguments[7] as EDDFloatDataObject; 		
+			EDDEnumerated8DataObject DevTemp_Unit_1=_arguments[8] as EDDEnumerated8DataObject; 		
+			EDDFloatDataObject ST1_SensorOffset_1=_arguments[9] as EDDFloatDataObject; 		
+			EDDEnumerated8DataObject MS_Unit_1_Local=_arguments[10] as EDDEnumerated8DataObject; 		
+			EDDFloatDataObject CO_Input20mA_1=_arguments[11] as EDDFloatDataObject; 		
+			EDDFloatDataObject CO_Input04mA_1=_arguments[12] as EDDFloatDataObject; 		
+			EDDFloatDataObject ST1_RjType_1=_arguments[13] as EDDFloatDataObject; 		
+			EDDFloatDataObject ST1_FixedRjValue_1=_arguments[14] as EDDFloatDataObject; 	
 
 			(this.DataObject.Parent as DataObjectTreeNode).FindDataObject("MS_Unit_1");
 
 			// 	... clean here, when user turns pages only
-			if (calcInfo.IsParameterOnline(MS_Unit_1) || IsUpOrDownloadActive() || IsRestoreActive() && (((U8DataObject)ST1_PrevTempUnit_1).Value!=((U8DataObject)MS_Unit_1).Value)) {
+			if (calcInfo.IsParameterOnline(MS_Unit_1) || IsUpOrDownloadActive() || IsRestoreActive() && (((U8DataObject)MS_Unit_1_Local).Value!=((U8DataObject)MS_Unit_1).Value)) {
 				return;
 			}
 
 					
 
 			
-			((U8DataObject)ST1_TempUnit_1).Value=((U8DataObject)MS_Unit_1).Value;
+			((U8DataObject)DevTemp_Unit_1).Value=((U8DataObject)MS_Unit_1).Value;
 			// This is always set, so the conversion block below always runs once the early return
 			// has been passed.
 			doUnitConversion = true;
 					
 
 			
-			// Every conversion uses ST1_PrevTempUnit_1 as its source unit. If the previous unit
+			// Every conversion uses MS_Unit_1_Local as its source unit. If the previous unit
 			// already equals the new one, each value is converted to the same unit.
 			if(doUnitConversion)
 			{	
-				((FloatDataObject)ST1_URV_Sensor_Max_1).Value = calcUnit.unitValueCalculation(((U8DataObject)ST1_PrevTempUnit_1).Value, ((U8DataObject)MS_Unit_1).Value, (float)((FloatDataObject)ST1_URV_Sensor_Max_1).Value, true);
-				((FloatDataObject)ST1_LRV_Sensor_Min_1).Value = calcUnit.unitValueCalculation(((U8DataObject)ST1_PrevTempUnit_1).Value, ((U8DataObject)MS_Unit_1).Value, (float)((FloatDataObject)ST1_LRV_Sensor_Min_1).Value, true);
-				((FloatDataObject)DO1_Deriv_Pct_Limit_1).Value = calcUnit.unitValueCalculation(((U8DataObject)ST1_PrevTempUnit_1).Value, ((U8DataObject)MS_Unit_1).Value, (float)((FloatDataObject)DO1_Deriv_Pct_Limit_1).Value, true);
-				((FloatDataObject)ST1_Upper_Range_Span_1).Value = calcUnit.unitValueCalculation(((U8DataObject)ST1_PrevTempUnit_1).Value, ((U8DataObject)MS_Unit_1).Value, (float)((FloatDataObject)ST1_Upper_Range_Span_1).Value, false);
-				((FloatDataObject)AO1_OAO_Over_Range_Limit_1).Value = calcUnit.unitValueCalculation(((U8DataObject)ST1_PrevTempUnit_1).Value, ((U8DataObject)MS_Unit_1).Value, (float)((FloatDataObject)AO1_OAO_Over_Range_Limit_1).Value, true);
-				((FloatDataObject)AO1_OAU_Over_Range_Limit_1).Value = calcUnit.unitValueCalculation(((U8DataObject)ST1_PrevTempUnit_1).Value, ((U8DataObject)MS_Unit_1).Value, (float)((FloatDataObject)AO1_OAU_Over_Range_Limit_1).Value, true);
+				((FloatDataObject)ST1_SensorUpperLimit_1).Value = calcUnit.unitValueCalculation(((U8DataObject)MS_Unit_1_Local).Value, ((U8DataObject)MS_Unit_1).Value, (float)((FloatDataObject)ST1_SensorUpperLimit_1).Value, true);
+				((FloatDataObject)ST1_SensorLowerLimit_1).Value = calcUnit.unitValueCalculation(((U8DataObject)MS_Unit_1_Local).Value, ((U8DataObject)MS_Unit_1).Value, (float)((FloatDataObject)ST1_SensorLowerLimit_1).Value, true);
+				((FloatDataObject)ST1_FixedRjValue_1).Value = calcUnit.unitValueCalculation(((U8DataObject)MS_Unit_1_Local).Value, ((U8DataObject)MS_Unit_1).Value, (float)((FloatDataObject)ST1_FixedRjValue_1).Value, true);
+				((FloatDataObject)ST1_SensorOffset_1).Value = calcUnit.unitValueCalculation(((U8DataObject)MS_Unit_1_Local).Value, ((U8DataObject)MS_Unit_1).Value, (float)((FloatDataObject)ST1_SensorOffset_1).Value, false);
+				((FloatDataObject)CO_Input20mA_1).Value = calcUnit.unitValueCalculation(((U8DataObject)MS_Unit_1_Local).Value, ((U8DataObject)MS_Unit_1).Value, (float)((FloatDataObject)CO_Input20mA_1).Value, true);
+				((FloatDataObject)CO_Input04mA_1).Value = calcUnit.unitValueCalculation(((U8DataObject)MS_Unit_1_Local).Value, ((U8DataObject)MS_Unit_1).Value, (float)((FloatDataObject)CO_Input04mA_1).Value, true);
 			}
-			((U8DataObject)ST1_PrevTempUnit_1).Value = ((U8DataObject)MS_Unit_1).Value;
+			((U8DataObject)MS_Unit_1_Local).Value = ((U8DataObject)MS_Unit_1).Value;
 			
 		}
 	}
