@@ -448,8 +448,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
     #region User Level Dependency
 
     /// <summary>
-    /// Derives the user level from the documentation button value, the module ID, the local display
-    /// flag and the pressure-or-level flag.
+    /// Derives the user level from the transmitter's user level, the access code, the dataset-locked
+    /// flag and the offline-dataset flag.
     /// </summary>
     [MergeIn(Class = typeof(CDIOfflineSessionBase), Member = "UserLevel")]
     public class UserLevelRule : AttributeDependency
@@ -462,20 +462,20 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
         {
             if (disposing)
             {
-                EDDEnumerated16DataObject Button_Documentation = _arguments[0] as EDDEnumerated16DataObject;
+                EDDEnumerated16DataObject STD_UserLevel_1 = _arguments[0] as EDDEnumerated16DataObject;
                 U8DataObject UserLevelData = _arguments[1] as U8DataObject;
-                EDDU16DataObject ModuleID_1 = _arguments[2] as EDDU16DataObject;
+                EDDU16DataObject STD_AccessCode_1 = _arguments[2] as EDDU16DataObject;
 
-                BooleanDataObject LocalDisplay = _arguments[3] as BooleanDataObject;
-                BooleanDataObject PressOrLevel = _arguments[4] as BooleanDataObject;
+                BooleanDataObject DataSetLocked = _arguments[3] as BooleanDataObject;
+                BooleanDataObject IsOfflineDataset = _arguments[4] as BooleanDataObject;
                 // The order of the arguments must match Init and DoCalculate, since all three read
                 // them by position.
-                Button_Documentation.RemoveUsingSubscriber(this);
+                STD_UserLevel_1.RemoveUsingSubscriber(this);
                 UserLevelData.RemoveUsingSubscriber(this);
-                ModuleID_1.RemoveUsingSubscriber(this);
+                STD_AccessCode_1.RemoveUsingSubscriber(this);
 
-                LocalDisplay.RemoveUsingSubscriber(this);
-                PressOrLevel.RemoveUsingSubscriber(this);
+                DataSetLocked.RemoveUsingSubscriber(this);
+                IsOfflineDataset.RemoveUsingSubscriber(this);
                 base.Dispose(disposing);
             }
         }
@@ -487,17 +487,17 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
         /// </summary>
         public override void Init()
         {
-            EDDEnumerated16DataObject Button_Documentation = _arguments[0] as EDDEnumerated16DataObject;
+            EDDEnumerated16DataObject STD_UserLevel_1 = _arguments[0] as EDDEnumerated16DataObject;
             U8DataObject UserLevelData = _arguments[1] as U8DataObject;
-            EDDU16DataObject ModuleID_1 = _arguments[2] as EDDU16DataObject;
-            BooleanDataObject LocalDisplay = _arguments[3] as BooleanDataObject;
-            BooleanDataObject PressOrLevel = _arguments[4] as BooleanDataObject;
+            EDDU16DataObject STD_AccessCode_1 = _arguments[2] as EDDU16DataObject;
+            BooleanDataObject DataSetLocked = _arguments[3] as BooleanDataObject;
+            BooleanDataObject IsOfflineDataset = _arguments[4] as BooleanDataObject;
 
-            Button_Documentation.AddUsingSubscriber(this);
+            STD_UserLevel_1.AddUsingSubscriber(this);
             UserLevelData.AddUsingSubscriber(this);
-            ModuleID_1.AddUsingSubscriber(this);
-            LocalDisplay.AddUsingSubscriber(this);
-            PressOrLevel.AddUsingSubscriber(this);
+            STD_AccessCode_1.AddUsingSubscriber(this);
+            DataSetLocked.AddUsingSubscriber(this);
+            IsOfflineDataset.AddUsingSubscriber(this);
         }
         /// <summary>
         /// Only value changes trigger a recalculation; other publishing reasons are ignored.
@@ -522,51 +522,51 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
         public override void DoCalculate(CalcInfo calcInfo)
         {
             EDDI32DataObject doInfo = DataObject as EDDI32DataObject;
-            EDDEnumerated16DataObject Button_Documentation = _arguments[0] as EDDEnumerated16DataObject;
+            EDDEnumerated16DataObject STD_UserLevel_1 = _arguments[0] as EDDEnumerated16DataObject;
             U8DataObject UserLevelData = _arguments[1] as U8DataObject;
-            EDDU16DataObject ModuleID_1 = _arguments[2] as EDDU16DataObject;
-            BooleanDataObject LocalDisplay = _arguments[3] as BooleanDataObject;
-            BooleanDataObject PressOrLevel = _arguments[4] as BooleanDataObject;
-            // Level 1 is the default when the button value matches none of the checks below.
+            EDDU16DataObject STD_AccessCode_1 = _arguments[2] as EDDU16DataObject;
+            BooleanDataObject DataSetLocked = _arguments[3] as BooleanDataObject;
+            BooleanDataObject IsOfflineDataset = _arguments[4] as BooleanDataObject;
+            // Level 1 is the default when the user level matches none of the checks below.
             int level = 0x01;
 
             // The checks are independent, so the value matched last decides the level; for
-            // example, 0x8027 gives level 4.
-            if (Button_Documentation.Value == 0x80F6)
+            // example, Production gives level 4.
+            if (STD_UserLevel_1.Value == (ushort)UserLevel_ENUM16.UserLevel_List.Operator)
             {
                 level = 0x01;
             }
-            if (Button_Documentation.Value == 0x80BF) // Sensor and Flange Characteristics (80bf)
+            if (STD_UserLevel_1.Value == (ushort)UserLevel_ENUM16.UserLevel_List.Maintenance)
             {
                 level = 0x02;
             }
-            if (Button_Documentation.Value == 0x0850)
+            if (STD_UserLevel_1.Value == (ushort)UserLevel_ENUM16.UserLevel_List.ProductionLabel)
             {
                 level = 0x03;
             }
-            if (Button_Documentation.Value == 0x8027)
+            if (STD_UserLevel_1.Value == (ushort)UserLevel_ENUM16.UserLevel_List.Production)
             {
                 level = 0x04;
             }
-            if (Button_Documentation.Value == 0x8017)
+            if (STD_UserLevel_1.Value == (ushort)UserLevel_ENUM16.UserLevel_List.Development)
             {
                 level = 0x05;
             }
-            // A set pressure-or-level flag with the local display off resets the level to 1,
-            // whatever the button value.
-            if (PressOrLevel.Value == true && LocalDisplay.Value == false)
+            // An offline dataset that is not locked resets the level to 1,
+            // whatever the user level.
+            if (IsOfflineDataset.Value == true && DataSetLocked.Value == false)
             {
                 level = 0x01;
             }
-            // With the pressure-or-level flag cleared, an unavailable button value resets the
-            // level to 1 and writes 0x80F6 back to the button.
-            if (PressOrLevel.Value == false)
+            // For an online dataset, an unavailable user level resets the
+            // level to 1 and writes Operator back to it.
+            if (IsOfflineDataset.Value == false)
             {
-                calcInfo.CheckArgument(Button_Documentation);
+                calcInfo.CheckArgument(STD_UserLevel_1);
                 if (calcInfo.available == false)
                 {
                     level = 0x01;
-                    Button_Documentation.Value = 0x80F6;
+                    STD_UserLevel_1.Value = (ushort)UserLevel_ENUM16.UserLevel_List.Operator;
                 }
             }
             // The derived level is written to the data object on every run, even when no argument

@@ -595,8 +595,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 			// flag so the next call starts from false.
 			if(doUnitConversion)
 			{
-				((FloatDataObject)ST1_SensorUpperLimit_1).Value = calcUnit.unitValueCalculation(32, ((U8DataObject)MS_Unit_1).Value, (float)((FloatDataObject)ST1_SensorUpperLimit_1).Value, true);
-				((FloatDataObject)ST1_SensorLowerLimit_1).Value = calcUnit.unitValueCalculation(32, ((U8DataObject)MS_Unit_1).Value, (float)((FloatDataObject)ST1_SensorLowerLimit_1).Value, true);
+				((FloatDataObject)ST1_SensorUpperLimit_1).Value = calcUnit.unitValueCalculation(calcUnit.Celsius, ((U8DataObject)MS_Unit_1).Value, (float)((FloatDataObject)ST1_SensorUpperLimit_1).Value, true);
+				((FloatDataObject)ST1_SensorLowerLimit_1).Value = calcUnit.unitValueCalculation(calcUnit.Celsius, ((U8DataObject)MS_Unit_1).Value, (float)((FloatDataObject)ST1_SensorLowerLimit_1).Value, true);
 				doUnitConversion = false;
 			}
 			

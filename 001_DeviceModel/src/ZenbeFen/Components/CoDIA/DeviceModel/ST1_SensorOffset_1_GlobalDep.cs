@@ -13,42 +13,42 @@ using System;
 namespace ZenbeFen.Components.CoDIA.DeviceModel
 {
 	/// <summary>
-	/// Sets write handling, unit and allowed range of the sensor offset from the sensor type and
-	/// the sensor unit status.
+	/// Sets write handling, unit and allowed range of the sensor offset from the user level and
+	/// the measuring unit.
 	/// </summary>
 	public class ST1_SensorOffset_1_GlobalDep : AttributeDependency
 	{
 		public override void DoCalculate(CalcInfo calcInfo)
 		{
 			EDDFloatDataObject d = this.DataObject as EDDFloatDataObject;
-			EDDEnumerated16DataObject ST1_SensorType = _arguments[0] as EDDEnumerated16DataObject;
-			EDDEnumerated8DataObject ST1_SensorUnitStatus = _arguments[1] as EDDEnumerated8DataObject;
+			EDDEnumerated16DataObject STD_UserLevel_1 = _arguments[0] as EDDEnumerated16DataObject;
+			EDDEnumerated8DataObject MS_Unit_1 = _arguments[1] as EDDEnumerated8DataObject;
 
 
-			calcInfo.CheckArgument(ST1_SensorType);
-			calcInfo.CheckArgument(ST1_SensorUnitStatus);
+			calcInfo.CheckArgument(STD_UserLevel_1);
+			calcInfo.CheckArgument(MS_Unit_1);
 
 			Log.Debug(this, "Parameter: ST1_SensorOffset_1 start WriteProtection Dependency");
 
 			d.IsDeviceWritable = true;
 
-			// Sensor type 33014 makes the offset read-only.
-			if (ST1_SensorType.Value == (UInt16)33014)
+			// The Operator level makes the offset read-only.
+			if (STD_UserLevel_1.Value == (UInt16)UserLevel_ENUM16.UserLevel_List.Operator)
 			{
 				d.IsDeviceWritable = false;
 			}
 			calcInfo.CheckAttribute(d, "Handling");
 
-			// The unit text comes from the current list item of the status value rather than a
+			// The unit text comes from the current list item of the measuring unit rather than a
 			// fixed string.
-			Byte currentIndex = ST1_SensorUnitStatus.Value;
+			Byte currentIndex = MS_Unit_1.Value;
 
 			switch (currentIndex)
 			{
-				case (Byte)32:
+				case (Byte)calcUnit.Celsius:
 					{
-						calcInfo.CheckArgument(ST1_SensorUnitStatus);
-						EnumListItem item = ST1_SensorUnitStatus.GetCurrentItem();
+						calcInfo.CheckArgument(MS_Unit_1);
+						EnumListItem item = MS_Unit_1.GetCurrentItem();
 
 						// With no current item the unit keeps its previous value and only an error
 						// is logged, while the range is still set.
@@ -58,17 +58,17 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 						}
 						else
 						{
-							Log.Error(this, "Current item is null! DataObject: " + ST1_SensorUnitStatus.Tag);
+							Log.Error(this, "Current item is null! DataObject: " + MS_Unit_1.Tag);
 						}
 
 						d.Min = -10f;
 						d.Max = 10f;
 						break;
 					}
-				case (Byte)33:
+				case (Byte)calcUnit.Fahrenheit:
 					{
-						calcInfo.CheckArgument(ST1_SensorUnitStatus);
-						EnumListItem item = ST1_SensorUnitStatus.GetCurrentItem();
+						calcInfo.CheckArgument(MS_Unit_1);
+						EnumListItem item = MS_Unit_1.GetCurrentItem();
 
 						if (item != null)
 						{
@@ -76,18 +76,18 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 						}
 						else
 						{
-							Log.Error(this, "Current item is null! DataObject: " + ST1_SensorUnitStatus.Tag);
+							Log.Error(this, "Current item is null! DataObject: " + MS_Unit_1.Tag);
 						}
 
-						// Unit 33 allows ±18 where the other cases allow ±10.
+						// Fahrenheit allows ±18 where the other cases allow ±10.
 						d.Min = -18f;
 						d.Max = 18f;
 						break;
 					}
-				case (Byte)35:
+				case (Byte)calcUnit.Kelvin:
 					{
-						calcInfo.CheckArgument(ST1_SensorUnitStatus);
-						EnumListItem item = ST1_SensorUnitStatus.GetCurrentItem();
+						calcInfo.CheckArgument(MS_Unit_1);
+						EnumListItem item = MS_Unit_1.GetCurrentItem();
 
 						if (item != null)
 						{
@@ -95,18 +95,18 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 						}
 						else
 						{
-							Log.Error(this, "Current item is null! DataObject: " + ST1_SensorUnitStatus.Tag);
+							Log.Error(this, "Current item is null! DataObject: " + MS_Unit_1.Tag);
 						}
 						
 						d.Min = -10f;
 						d.Max = 10f;
 						break;
 					}
-				case (Byte)37:
+				case (Byte)calcUnit.Ohm:
 					{
 						
-						calcInfo.CheckArgument(ST1_SensorUnitStatus);
-						EnumListItem item = ST1_SensorUnitStatus.GetCurrentItem();
+						calcInfo.CheckArgument(MS_Unit_1);
+						EnumListItem item = MS_Unit_1.GetCurrentItem();
 
 						if (item != null)
 						{
@@ -114,7 +114,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 						}
 						else
 						{
-							Log.Error(this, "Current item is null! DataObject: " + ST1_SensorUnitStatus.Tag);
+							Log.Error(this, "Current item is null! DataObject: " + MS_Unit_1.Tag);
 						}
 
 						d.Min = -10f;
@@ -125,15 +125,15 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 				case (Byte)36:
 					{
 						
-						calcInfo.CheckArgument(ST1_SensorUnitStatus);
-						EnumListItem item = ST1_SensorUnitStatus.GetCurrentItem();
+						calcInfo.CheckArgument(MS_Unit_1);
+						EnumListItem item = MS_Unit_1.GetCurrentItem();
 						if (item != null)
 						{
 							d.Unit = item.Description;
 						}
 						else
 						{
-							Log.Error(this, "Current item is null! DataObject: " + ST1_SensorUnitStatus.Tag);
+							Log.Error(this, "Current item is null! DataObject: " + MS_Unit_1.Tag);
 						}
 						
 						d.Min = -10f;

@@ -13,30 +13,30 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 {
 	/// <summary>
 	/// Sets visibility, print and write handling, unit, range and default of the upper sensor limit
-	/// from the sensor unit, display unit and sensor type.
+	/// from the measuring unit, sensor type and user level.
 	/// </summary>
 	public class ST1_SensorUpperLimit_1_GlobalDep : AttributeDependency
 	{
 		public override void DoCalculate(CalcInfo calcInfo)
 		{
 			EDDFloatDataObject d = this.DataObject as EDDFloatDataObject;
-			EDDEnumerated8DataObject E_PV_S_UNIT = _arguments[0] as EDDEnumerated8DataObject;
-			EDDEnumerated8DataObject E_PV_D_UNIT = _arguments[1] as EDDEnumerated8DataObject;
-			EDDEnumerated16DataObject SENSOR_TYPE = _arguments[2] as EDDEnumerated16DataObject;
-			EDDFloatDataObject ST1_SensorSpan = _arguments[3] as EDDFloatDataObject;
-			EDDFloatDataObject ST1_SensorOffset_1 = _arguments[4] as EDDFloatDataObject;
+			EDDEnumerated8DataObject MS_Unit_1 = _arguments[0] as EDDEnumerated8DataObject;
+			EDDEnumerated8DataObject ST1_SensorType_1 = _arguments[1] as EDDEnumerated8DataObject;
+			EDDEnumerated16DataObject STD_UserLevel_1 = _arguments[2] as EDDEnumerated16DataObject;
+			EDDFloatDataObject ST1_SensorMinSpan_1 = _arguments[3] as EDDFloatDataObject;
+			EDDFloatDataObject ST1_SensorLowerLimit_1 = _arguments[4] as EDDFloatDataObject;
 
-			calcInfo.CheckArgument(E_PV_S_UNIT);
-			calcInfo.CheckArgument(E_PV_D_UNIT);
-			calcInfo.CheckArgument(SENSOR_TYPE);
-			calcInfo.CheckArgument(ST1_SensorSpan);
-			calcInfo.CheckArgument(ST1_SensorOffset_1);
+			calcInfo.CheckArgument(MS_Unit_1);
+			calcInfo.CheckArgument(ST1_SensorType_1);
+			calcInfo.CheckArgument(STD_UserLevel_1);
+			calcInfo.CheckArgument(ST1_SensorMinSpan_1);
+			calcInfo.CheckArgument(ST1_SensorLowerLimit_1);
 
 			d.IsVisible = true;
 			d.IsPrintable = true;
 
-			// Any display unit other than 3 hides the limit and keeps it off printouts.
-			if (E_PV_D_UNIT.Value != (Byte)3)
+			// Any sensor type other than 3 hides the limit and keeps it off printouts.
+			if (ST1_SensorType_1.Value != (Byte)3)
 			{
 				d.IsVisible = false;
 				d.IsPrintable = false;
@@ -46,15 +46,15 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 
 			d.IsDeviceWritable = true;
 
-			// Sensor type 33014 makes the limit read-only whatever the display unit is.
-			if (SENSOR_TYPE.Value == (UInt16)33014)
+			// The Operator level makes the limit read-only whatever the sensor type is.
+			if (STD_UserLevel_1.Value == (UInt16)UserLevel_ENUM16.UserLevel_List.Operator)
 			{
 				d.IsDeviceWritable = false;
 			}
 
-			// Handling is settled only after both rules run, so a display unit other than 3 also
-			// blocks writing for every sensor type.
-			if (E_PV_D_UNIT.Value != (Byte)3)
+			// Handling is settled only after both rules run, so a sensor type other than 3 also
+			// blocks writing at every user level.
+			if (ST1_SensorType_1.Value != (Byte)3)
 			{
 				d.IsDeviceWritable = false;
 				d.IsPrintable = false;
@@ -62,17 +62,17 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 
 			calcInfo.CheckAttribute(d, "Handling");
 
-			switch (E_PV_S_UNIT.Value)
+			switch (MS_Unit_1.Value)
 			{
-				case (Byte)32:
+				case (Byte)calcUnit.Celsius:
 					{
-						if (E_PV_D_UNIT.Value == (Byte)3)
+						if (ST1_SensorType_1.Value == (Byte)3)
 						{
 							d.Unit = new LocalizedString("DeviceModelResources", "degCelsius_ConstantUnit", "c5d3db98-d3d5-e769-7573-5f436f6e7374", "°C", "Celsius");
-							// The lower bound follows offset plus span, so the upper limit can't
-							// be set below that sum; with offset 0 and span 10 it must be at least
-							// 10.
-							d.Min = (float)ST1_SensorOffset_1.Value + ST1_SensorSpan.Value;
+							// The lower bound follows the lower limit plus the minimum span, so the upper
+							// limit can't be set below that sum; with lower limit 0 and span 10 it must be at
+							// least 10.
+							d.Min = (float)ST1_SensorLowerLimit_1.Value + ST1_SensorMinSpan_1.Value;
 							d.Max = 850;
 							d.Default = 100;
 						}
@@ -84,12 +84,12 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 						}
 						break;
 					}
-				case (Byte)33:
+				case (Byte)calcUnit.Fahrenheit:
 					{
-						if (E_PV_D_UNIT.Value == (Byte)3)
+						if (ST1_SensorType_1.Value == (Byte)3)
 						{
 							d.Unit = new LocalizedString("DeviceModelResources", "degFahrenheit_ConstantUnit", "d2d8dba7-cfdc-c7d3-d7dc-6569745f436f", "°F", "Fahrenheit");
-							d.Min = (float)ST1_SensorOffset_1.Value + ST1_SensorSpan.Value;
+							d.Min = (float)ST1_SensorLowerLimit_1.Value + ST1_SensorMinSpan_1.Value;
 							d.Max = 1562;
 							d.Default = 212;
 						}
@@ -102,12 +102,12 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 
 						break;
 					}
-				case (Byte)35:
+				case (Byte)calcUnit.Kelvin:
 					{
-						if (E_PV_D_UNIT.Value == (Byte)3)
+						if (ST1_SensorType_1.Value == (Byte)3)
 						{
 							d.Unit = new LocalizedString("DeviceModelResources", "Kelvin_ConstantUnit", "b9cee076-696e-5f43-6f6e-7374616e7455", "K", "Kelvin");
-							d.Min = (float)ST1_SensorOffset_1.Value + ST1_SensorSpan.Value;
+							d.Min = (float)ST1_SensorLowerLimit_1.Value + ST1_SensorMinSpan_1.Value;
 							d.Max = 1123.15f;
 							d.Default = 373.15f;
 						}
@@ -120,12 +120,12 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 
 						break;
 					}
-				// Unlike the temperature units, Ohm ignores the display unit and always takes
+				// Unlike the temperature units, Ohm ignores the sensor type and always takes
 				// these limits.
-				case (Byte)37:
+				case (Byte)calcUnit.Ohm:
 					{
 						d.Unit = new LocalizedString("DeviceModelResources", "Ohm_ConstantUnit", "4f686d5f-436f-6e73-7461-6e74556e6974", "Ohm", "Ohm");
-						d.Min = (float)ST1_SensorOffset_1.Value + ST1_SensorSpan.Value;
+						d.Min = (float)ST1_SensorLowerLimit_1.Value + ST1_SensorMinSpan_1.Value;
 						d.Max = 400;
 						d.Default = 100;
 						break;

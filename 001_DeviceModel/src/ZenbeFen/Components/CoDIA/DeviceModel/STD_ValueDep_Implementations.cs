@@ -98,7 +98,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
             #endregion
 
             #region Supplying parameter
-            EDDU16DataObject selfLocalCopyU16 = _arguments[0] as EDDU16DataObject;
+            EDDU16DataObject LocParam_ModuleID_1 = _arguments[0] as EDDU16DataObject;
             #endregion
 
 			// While the parameter is online the local copy is left as it is. The copy is taken
@@ -110,15 +110,15 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 	        }
 
             // Copies the 16-bit value straight across, with no range check or conversion.
-            selfLocalCopyU16.Value = STD_ModuleID_1.Value;
+            LocParam_ModuleID_1.Value = STD_ModuleID_1.Value;
             
         }
 
     }
 
 	/// <summary>
-	/// Mirrors the enumerated module identifier into the same kind of 16-bit local copy used by
-	/// STD_ModuleID_1_ValueDep.
+	/// Mirrors the enumerated local module identifier back into the 16-bit device parameter, the
+	/// reverse of STD_ModuleID_1_ValueDep.
 	/// </summary>
 	public class LocParam_ModuleID_1_ValueDep : FarValueDependency
     {
@@ -129,22 +129,22 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
             #endregion
 
             #region Supplying parameter
-            EDDU16DataObject selfLocalCopyU16 = _arguments[0] as EDDU16DataObject;
+            EDDU16DataObject STD_ModuleID_1 = _arguments[0] as EDDU16DataObject;
             #endregion
 
-			// Registers the local copy as an argument of this calculation before it is written.
-			calcInfo.CheckArgument(selfLocalCopyU16);
+			// Checks the device parameter as an argument of this calculation before it is written.
+			calcInfo.CheckArgument(STD_ModuleID_1);
 
             // The enumerated value is stored as a plain number. The copy does not check whether
             // the value is in the enumeration's list.
-            selfLocalCopyU16.Value = LocParam_ModuleID_1.Value;
+            STD_ModuleID_1.Value = LocParam_ModuleID_1.Value;
             
         }
 
     }
 
 	/// <summary>
-	/// Shows menu item 8 of the online sensor input page only when both sensor bits are selected.
+	/// Shows menu item 8 of the online sensor input page only for sensor type 3.
 	/// </summary>
 	public class Online_Page_SensorInputPage20_1_GlobalDep : AttributeDependency
     {
@@ -157,14 +157,13 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
             #endregion
 
             #region Supplying parameter
-            EDDEnumerated8DataObject localCopySelector20u8 = _arguments[0] as EDDEnumerated8DataObject;
+            EDDEnumerated8DataObject ST1_SensorType_1 = _arguments[0] as EDDEnumerated8DataObject;
             #endregion
 
-            calcInfo.CheckArgument(localCopySelector20u8);
+            calcInfo.CheckArgument(ST1_SensorType_1);
 
-            // This is an exact match, not a bit test. A value of 3 (both bits) shows the item. A
-            // value of 1 or 2 hides it, and so does any value with extra bits, for example 7.
-            if (localCopySelector20u8.Value == 3)  // 8-bit bit field value(decimal)=( 00000001 elec. sensor),(00000010 acoust. sensor), 00000011=both
+            // Only sensor type 3 shows the item; every other type hides it.
+            if (ST1_SensorType_1.Value == 3)
             {
                 // Validity and printability are always set together, so a hidden item is also left
                 // out of printouts.
@@ -198,17 +197,16 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
             #endregion
 
             #region Supplying parameter
-            EDDEnumerated16DataObject localCopyUserLevel20 = _arguments[0] as EDDEnumerated16DataObject;
+            EDDEnumerated16DataObject STD_UserLevel_1 = _arguments[0] as EDDEnumerated16DataObject;
             #endregion
 
-            calcInfo.CheckArgument(localCopyUserLevel20);
+            calcInfo.CheckArgument(STD_UserLevel_1);
             Log.Debug(this, "Dependency: Online_UserManagement20_GlobalDep");
 
-            UInt16 uShortValue = localCopyUserLevel20.Value;
+            UInt16 uShortValue = STD_UserLevel_1.Value;
 
-            // 32959 is the Maintenance entry in UserLevel_ENUM16, which is 32951 + 8. Every other
-            // level, including Development and Production, hides both items.
-            if (uShortValue != 32959)   //Maintenance (!="UserLevel_Maintenance")
+            // Every other level, including Development and Production, hides both items.
+            if (uShortValue != (UInt16)UserLevel_ENUM16.UserLevel_List.Maintenance)
             {
                 UserManagement20.SetItemValidity(1, false);
                 UserManagement20.SetItemPrintability(1, false);
@@ -233,8 +231,8 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 
 	
 	/// <summary>
-	/// Hides offline root menu items 1 to 4 when the reset level equals 270, and shows them for
-	/// every other value.
+	/// Hides offline root menu items 1 to 4 while the local module ID keeps its default of 270,
+	/// and shows them for every other value.
 	/// </summary>
 	public class Offline_root_menu_GlobalDep : AttributeDependency
     {
@@ -246,16 +244,14 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
             #endregion
 
             #region Supplying parameter
-            EDDEnumerated16DataObject localCopyResetLevel = _arguments[0] as EDDEnumerated16DataObject;
+            EDDEnumerated16DataObject LocParam_ModuleID_1 = _arguments[0] as EDDEnumerated16DataObject;
             #endregion
 
-            calcInfo.CheckArgument(localCopyResetLevel);
+            calcInfo.CheckArgument(LocParam_ModuleID_1);
 
-            UInt16 uShortValue = localCopyResetLevel.Value;
+            UInt16 uShortValue = LocParam_ModuleID_1.Value;
            
-            // The comparison is against the raw value 270, not a ResetLevel_List member. None of
-            // the listed reset values (32989, 33125, 33053, 33056, 3523) equals 270.
-            if (uShortValue != 270)
+            if (uShortValue != DefaultValues.LocParam_ModuleID_1)
             {
                 Offlineroot.SetItemValidity(1, true);
                 Offlineroot.SetItemPrintability(1, true);
@@ -300,13 +296,13 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
             #endregion
 
             #region Supplying parameter
-            EDDEnumerated8DataObject localCopySelector20u8 = _arguments[0] as EDDEnumerated8DataObject;
+            EDDEnumerated8DataObject ST1_SensorType_1 = _arguments[0] as EDDEnumerated8DataObject;
             #endregion
 
-            calcInfo.CheckArgument(localCopySelector20u8);
+            calcInfo.CheckArgument(ST1_SensorType_1);
 
             // Only exactly 3 shows item 8. The values 1, 2 and anything else hide it.
-            if (localCopySelector20u8.Value == 3)  //  8-bit bit field value(decimal)=( 00000001 elec. sensor),(00000010 acoust. sensor), 00000011=both
+            if (ST1_SensorType_1.Value == 3)
             {
                 SensorInputPage20.SetItemValidity(8, true);
                 SensorInputPage20.SetItemPrintability(8, true);

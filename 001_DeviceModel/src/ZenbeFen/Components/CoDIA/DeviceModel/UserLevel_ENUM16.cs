@@ -29,10 +29,6 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
 		public enum UserLevel_List : uint
 		{
 	  		Operator=32751u+263u,
-	   		/// <summary>
-	   		/// Online_UserManagement20_GlobalDep compares against this value, 32959, as a literal.
-	   		/// If it changes, that check has to change with it.
-	   		/// </summary>
 	   		Maintenance=32951u+8u,
 	   		ProductionLabel=2121u+7u,
 	   		Production=32799u+8u,
