@@ -431,13 +431,8 @@ namespace Pelreria.VisualInstaller
         {
           if (item != null)
           {
-            item.Item3.State = SystemValidation.ValidationState.Error;
-            Interlocked.Increment(ref _countOfErrors);
-            if (Interlocked.Increment(ref _countOfValidations) == _validationsFullItems.Count)
-            {
-              RefreshButtonEnabled = true;
-              SelectFirstItemWithState(SystemValidation.ValidationState.Error);
-            }
+            // Counted as a completed item with an error, so the page still settles.
+            OnValidationCompleted(item.Item1, new SystemValidation.ValidationCompletedEventArgs(SystemValidation.ValidationState.Error));
           }
           string messageText = string.Format("Error executing validation. Validation item corrupt or missing :\n{0}", ex.Message);
           if (item != null && item.Item1 != null && !String.IsNullOrEmpty(item.Item1.Text))
