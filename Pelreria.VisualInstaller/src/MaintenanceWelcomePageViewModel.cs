@@ -124,16 +124,15 @@ namespace Pelreria.VisualInstaller
 
         public ICommand UninstallCommand
         {
-			// The packages and features are set each time the binding reads this property, not
-			// when the command executes.
+			// The packages and features are set for removal when the command executes, not
+			// when the binding reads this property.
 			get
 			{
-				// Set the packages to be uninstalled
-				this.MainWindowViewModel.SetPagackesAndFeatures(LaunchAction.Uninstall);
-
 				// Return the uninstall command
 				return new RelayCommand(param =>
 				{
+					// Set the packages to be uninstalled
+					this.MainWindowViewModel.SetPagackesAndFeatures(LaunchAction.Uninstall);
 					this.MainWindowViewModel.InstallationMode = InstallationMode.Uninstall;
 					this.MainWindowViewModel.PlanAction(LaunchAction.Uninstall);
 				});
