@@ -585,7 +585,7 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
     #region Validity Dependency
 
     /// <summary>
-    /// Marks the save and restore method as not applicable when the transmitter status is non-zero
+    /// Marks the save and restore menu as not applicable when the transmitter status is non-zero
     /// or the module ID is 0x80F6.
     /// </summary>
     [MergeIn(Class = typeof(UpDownloadDatasetOfflineMenuContainer), Member = "Upload_SaveRestore")]
@@ -593,10 +593,10 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
     {
         public override void DoCalculate(CalcInfo calcInfo)
         {
-            EDDMethodDataObject thisDO = DataObject as EDDMethodDataObject;
+            EDDMenuDataObject thisDO = DataObject as EDDMenuDataObject;
 
             EDDBitEnumerated16DataObject Transmitter_Status_MA_Status = _arguments[0] as EDDBitEnumerated16DataObject;
-            EDDEnumerated16DataObject ModuleID_1 = _arguments[1] as EDDEnumerated16DataObject;
+            EDDU16DataObject ModuleID_1 = _arguments[1] as EDDU16DataObject;
 
             calcInfo.CheckArgument(Transmitter_Status_MA_Status);
             calcInfo.CheckArgument(ModuleID_1);

@@ -40,18 +40,18 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
     #region Validity Dependency
 
     /// <summary>
-    /// Marks the compare method as not applicable when the transmitter status is non-zero or the
-    /// module ID is 0x80F6.
+    /// Marks the save and restore menu as not applicable when the transmitter status is non-zero
+    /// or the module ID is 0x80F6.
     /// </summary>
     [MergeIn(Class = typeof(UpDownloadDatasetOfflineMenuContainer), Member = "Upload_SaveRestore")]
     public class Button_Compare_GlobalDep : AttributeDependency
     {
         public override void DoCalculate(CalcInfo calcInfo)
         {
-            EDDMethodDataObject thisDO = DataObject as EDDMethodDataObject;
+            EDDMenuDataObject thisDO = DataObject as EDDMenuDataObject;
 
             EDDBitEnumerated16DataObject Transmitter_Status_MA_Status = _arguments[0] as EDDBitEnumerated16DataObject;
-            EDDEnumerated16DataObject Module_ID_1 = _arguments[1] as EDDEnumerated16DataObject;
+            EDDU16DataObject Module_ID_1 = _arguments[1] as EDDU16DataObject;
             calcInfo.CheckArgument(Transmitter_Status_MA_Status);
             calcInfo.CheckArgument(Module_ID_1);
             // The flag is cleared first, so it ends as applicable only when the status is zero and
