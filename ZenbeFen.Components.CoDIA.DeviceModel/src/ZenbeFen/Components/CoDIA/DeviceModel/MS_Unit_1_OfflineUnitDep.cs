@@ -252,10 +252,11 @@ namespace ZenbeFen.Components.CoDIA.DeviceModel
                         break;
                 }
             }
-            // These two values are converted by the shared calcUnit helper, not by the switches
-            // above. Both take the stored unit and the selected unit in the same order.
+            // These three values are converted by the shared calcUnit helper, not by the switches
+            // above. All take the stored unit and the selected unit in the same order.
             r_upper_range_value_1.Value = calcUnit.unitValueCalculation(new_unit.Value, m_Unit_1.Value, (float)r_upper_range_value_1.Value, true);
             review_min_point_1.Value = calcUnit.unitValueCalculation(new_unit.Value, m_Unit_1.Value, (float)review_min_point_1.Value, true);
+            tmp_review_min_point_1.Value = calcUnit.unitValueCalculation(new_unit.Value, m_Unit_1.Value, (float)tmp_review_min_point_1.Value, true);
             // Record the selected unit as the stored unit. The next run then sees the two as equal
             // and does not convert the values again.
             new_unit.Value = m_Unit_1.Value;
